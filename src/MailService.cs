@@ -44,9 +44,10 @@ public class MailService
         // The using block disposes the client even when connecting, logging in or sending throws.
         using (var smtp = new SmtpClient())
         {
-            // Port 587 is the mail submission port; false means the session does not start
-            // encrypted.
-            await smtp.ConnectAsync("smtp.gmail.com", 587, false);
+            // Host and port come from the SmtpHost and SmtpPort appSettings; false means the
+            // session does not start encrypted.
+            var settings = System.Configuration.ConfigurationManager.AppSettings;
+            await smtp.ConnectAsync(settings["SmtpHost"], int.Parse(settings["SmtpPort"]), false);
             await smtp.AuthenticateAsync(fromEmail, fromPassword);
             await smtp.SendAsync(email);
             // true sends QUIT so the server ends the session cleanly before disposal.

@@ -55,7 +55,9 @@ namespace Cyvitec.Tests
                 closer.Tick += (s, e) => CloseMessageBoxes();
                 closer.Start();
                 ready.Set();
-                Application.Run();
+                // Main's FormClosed calls Application.Exit, which ends the loop; the next test
+                // needs it again.
+                while (true) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -84,7 +86,7 @@ namespace Cyvitec.Tests
         {
             Ui(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
                 return Task.CompletedTask;
             }).Wait();
         }

@@ -21,5 +21,19 @@ namespace Cyvitec.Tests
             Assert.Equal("الإدارة", LoginPageForm.section);
             Assert.False(LoginPageForm.isSectionManager);
         });
+
+        [Fact]
+        public Task Wrong_pair_is_refused_and_stays_on_the_login() => Ui(async () =>
+        {
+            LoginPageForm.username = null;
+            var login = new LoginPageForm();
+            login.Show();
+            login.txtUsername.Text = "admin";
+            login.txtPassword.Text = "wrong";
+            login.buttonLogin.PerformClick();
+            await Until(() => Messages.Contains("اسم المستخدم أو كلمة المرور غير صحيحة"));
+            Assert.Null(LoginPageForm.username);
+            Assert.True(login.Visible);
+        });
     }
 }

@@ -1,0 +1,108 @@
+using Cyvitec.Pages.OrdersRolePage;
+using Cyvitec.Pages.TasksPage;
+using DevExpress.XtraGrid.Views.Tile;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cyvitec.Tests
+{
+    public class MainTests : AppTest
+    {
+        static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        static void Call(object owner, string handler) =>
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+
+        static int Notify(string reciver, bool read, string type = null, int? related = null) =>
+            Insert(new TB_Notifications { Message = "إشعار " + reciver, Sender = "x", Reciver = reciver, IsRead = read, AddedDate = DateTime.Now, RelatedType = type, RelatedTaskId = related });
+
+        async Task<Main> OpenMain(int rows)
+        {
+            var main = new Main();
+            main.Show();
+            await Until(() => Field<TileView>(main, "tileView1").RowCount == rows);
+            return main;
+        }
+
+        [Fact]
+        public Task Trial_begins_at_first_open_and_an_expired_one_refuses_saves() => Ui(async () =>
+        {
+            var settings = Properties.Settings.Default;
+            Assert.False(settings.IsFirstOpen);
+            Assert.Equal(settings.StartDate.AddDays(7), settings.EndDate);
+
+            DateTime end = settings.EndDate;
+            settings.EndDate = DateTime.Now.AddDays(-1);
+            try
+            {
+                var form = new AddOrderRolePageForm();
+                form.txtName.Text = "نموذج";
+                form.Add();
+                await Until(() => Messages.Contains("يرجى تفعيل البرنامج اولا."));
+                Assert.Empty(Rows<TB_Roles>());
+            }
+            finally
+            {
+                settings.EndDate = end;
+            }
+        });
+
+        [Fact]
+        public Task Panel_lists_own_and_broadcast_rows_and_filters_them() => Ui(async () =>
+        {
+            Notify("مدير النظام", false);
+            Notify("مدير النظام", true);
+            Notify("تعميم", true);
+            Notify("غيره", false);
+            var main = await OpenMain(3);
+            var view = Field<TileView>(main, "tileView1");
+            Assert.Equal("2", Field<Button>(main, "buttonNotifications").Text);
+
+            var filter = Field<ComboBox>(main, "cmbFilter");
+            filter.SelectedIndex = 1;
+            await Until(() => view.RowCount == 1);
+            filter.SelectedIndex = 2;
+            await Until(() => view.RowCount == 2);
+            main.Dispose();
+        });
+
+        [Fact]
+        public Task Mark_read_unread_and_delete_act_on_the_focused_row() => Ui(async () =>
+        {
+            int id = Notify("مدير النظام", false);
+            var main = await OpenMain(1);
+            var view = Field<TileView>(main, "tileView1");
+            Func<bool?> isRead = () => Rows<TB_Notifications>().Single().IsRead;
+
+            view.FocusedRowHandle = 0;
+            Call(main, "MarkAsRead_Click");
+            await Until(() => isRead() == true);
+            view.FocusedRowHandle = 0;
+            Call(main, "markUnread_Click");
+            await Until(() => isRead() == false);
+            view.FocusedRowHandle = 0;
+            Call(main, "deleteNotificationToolStripMenuItem_Click");
+            await Until(() => Rows<TB_Notifications>().Count == 0);
+            main.Dispose();
+        });
+
+        [Fact]
+        public Task Task_notification_double_click_opens_the_tasks_page() => Ui(async () =>
+        {
+            int task = Insert(new TB_Tasks { TaskName = "مهمة", Code = "1", TaskUser = "مدير النظام", TaskAdmin = "مدير النظام", TaskState = "جديدة", AddDate = DateTime.Now, TaskStart = DateTime.Now, TaskEnd = DateTime.Now.AddDays(1) });
+            Notify("مدير النظام", false, "Task", task);
+            var main = await OpenMain(1);
+            Field<TileView>(main, "tileView1").FocusedRowHandle = 0;
+            Call(main, "tileView1_DoubleClick");
+            await Until(() => main.panelContainer.Controls.Contains(TasksPageUserControl.Instance()));
+            Assert.Equal("المهام", Field<Label>(main, "txtPageName").Text);
+            await Until(() => Rows<TB_Notifications>().Single().IsRead == true);
+            main.Dispose();
+        });
+    }
+}

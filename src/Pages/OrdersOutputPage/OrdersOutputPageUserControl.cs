@@ -98,13 +98,6 @@ namespace Cyvitec.Pages.OrdersOutputPage
                     .ToListAsync();
                 dataGridView1.DataSource = result;
 
-                dataGridView1.Columns["Id"].Visible = false;
-                // Headers are the projection's property names with spaces for the underscores.
-                foreach (DataGridViewColumn column in dataGridView1.Columns)
-                    column.HeaderText = column.Name.Replace("_", " ");
-                dataGridView1.Columns["تاريخ_الطلب"].DefaultCellStyle.Format = "yyyy/MM/dd";
-                dataGridView1.Columns["تاريخ_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
-
                 dataGridView1.ClearSelection();
             }
             catch (Exception ex)
@@ -116,6 +109,18 @@ namespace Cyvitec.Pages.OrdersOutputPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+        }
+
+        // Columns are set up here rather than after binding in LoadDataAsync: the grid makes its
+        // columns anew when the page is first placed on the main window.
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            dataGridView1.Columns["Id"].Visible = false;
+            // Headers are the projection's property names with spaces for the underscores.
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                column.HeaderText = column.Name.Replace("_", " ");
+            dataGridView1.Columns["تاريخ_الطلب"].DefaultCellStyle.Format = "yyyy/MM/dd";
+            dataGridView1.Columns["تاريخ_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
         }
 
         // Singelton

@@ -61,10 +61,6 @@ namespace Cyvitec.Pages.OrdersRolePage
                     .ToListAsync();
                 dataGridView1.DataSource = result;
 
-                if (dataGridView1.Columns["Id"] != null)
-                    dataGridView1.Columns["Id"].Visible = false;
-                SetColumnHeadersAndFormatting();
-
                 dataGridView1.ClearSelection();
             }
             catch (Exception ex)
@@ -78,14 +74,15 @@ namespace Cyvitec.Pages.OrdersRolePage
             }
         }
 
-        private void SetColumnHeadersAndFormatting()
+        // Columns are set up here rather than after binding in LoadDataAsync: the grid makes its
+        // columns anew when the page is first placed on the main window.
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            dataGridView1.Columns["Id"].Visible = false;
             // Headers are the projection's property names with spaces for the underscores.
             foreach (DataGridViewColumn column in dataGridView1.Columns)
                 column.HeaderText = column.Name.Replace("_", " ");
-
-            if (dataGridView1.Columns["تاريخ_الإضافة"] != null)
-                dataGridView1.Columns["تاريخ_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
+            dataGridView1.Columns["تاريخ_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
         }
 
         // Singelton

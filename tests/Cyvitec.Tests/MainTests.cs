@@ -104,5 +104,20 @@ namespace Cyvitec.Tests
             await Until(() => Rows<TB_Notifications>().Single().IsRead == true);
             main.Dispose();
         });
+
+        [Fact]
+        public Task Every_page_button_switches_the_page_and_its_title() => Ui(async () =>
+        {
+            var main = await OpenMain(0);
+            foreach (var pair in Field<System.Collections.Generic.Dictionary<Button, string>>(main, "pageButtons"))
+            {
+                pair.Key.PerformClick();
+                Assert.Equal(pair.Value, Field<Label>(main, "txtPageName").Text);
+                Assert.Single(main.panelContainer.Controls.OfType<UserControl>());
+            }
+            await Task.Delay(1000);
+            Assert.Empty(Messages);
+            main.Dispose();
+        });
     }
 }

@@ -58,7 +58,7 @@ namespace Cyvitec.Tests
             var page = Shown(new CustodyPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new object[] { "موظف", "مدير النظام" }, Column(page.dataGridView1, "الموظف"));
-            Assert.Equal("حاسوب - 1 - جيد" + Environment.NewLine + "هاتف - 2 - جديد", page.dataGridView1.Rows[1].Cells["العهد"].Value);
+            Assert.Equal("حاسوب - 1 - جيد، هاتف - 2 - جديد", page.dataGridView1.Rows[1].Cells["العهد"].Value);
 
             AddEmployee();
             LoginAs("emp");

@@ -49,13 +49,6 @@ namespace Cyvitec.Pages.CustodyPage
                         تاريخ_العهدة = x.CustodyDate
                     })
                     .ToList();
-
-                foreach (DataGridViewColumn column in dataGridView1.Columns)
-                    column.HeaderText = column.Name.Replace('_', ' ');
-                dataGridView1.Columns["Id"].Visible = false;
-                dataGridView1.Columns["العهد"].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-                dataGridView1.Columns["تاريخ_العهدة"].DefaultCellStyle.Format = "yyyy/MM/dd";
-                dataGridView1.ClearSelection();
             }
             catch (Exception ex)
             {
@@ -68,7 +61,7 @@ namespace Cyvitec.Pages.CustodyPage
             }
         }
 
-        // One line per filled slot (a slot with a name): name - quantity - state.
+        // Each filled slot (a slot with a name) as name - quantity - state, comma-separated.
         private static string Items(TB_Custody custody)
         {
             var items = new List<string>();
@@ -78,7 +71,18 @@ namespace Cyvitec.Pages.CustodyPage
                 if (!string.IsNullOrWhiteSpace(name))
                     items.Add(name + " - " + typeof(TB_Custody).GetProperty("Qty" + i).GetValue(custody) + " - " + typeof(TB_Custody).GetProperty("State" + i).GetValue(custody));
             }
-            return string.Join(Environment.NewLine, items);
+            return string.Join("، ", items);
+        }
+
+        // Runs after every binding, including the one that happens when the page is first placed
+        // in Main, which regenerates the columns. Headers are the property names with spaces.
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                column.HeaderText = column.Name.Replace('_', ' ');
+            dataGridView1.Columns["Id"].Visible = false;
+            dataGridView1.Columns["تاريخ_العهدة"].DefaultCellStyle.Format = "yyyy/MM/dd";
+            dataGridView1.ClearSelection();
         }
 
         // Singelton

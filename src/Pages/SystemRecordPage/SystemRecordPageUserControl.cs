@@ -43,12 +43,6 @@ namespace Cyvitec.Pages.SystemRecordPage
                         التاريخ = x.AddedDate
                     })
                     .ToListAsync();
-
-                foreach (DataGridViewColumn column in dataGridView1.Columns)
-                    column.HeaderText = column.Name.Replace('_', ' ');
-                dataGridView1.Columns["Id"].Visible = false;
-                dataGridView1.Columns["التاريخ"].DefaultCellStyle.Format = "yyyy/MM/dd";
-                dataGridView1.ClearSelection();
             }
             catch (Exception ex)
             {
@@ -59,6 +53,17 @@ namespace Cyvitec.Pages.SystemRecordPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+        }
+
+        // Runs after every binding, including the one that happens when the page is first placed
+        // in Main, which regenerates the columns. Headers are the property names with spaces.
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                column.HeaderText = column.Name.Replace('_', ' ');
+            dataGridView1.Columns["Id"].Visible = false;
+            dataGridView1.Columns["التاريخ"].DefaultCellStyle.Format = "yyyy/MM/dd";
+            dataGridView1.ClearSelection();
         }
 
         // Singelton

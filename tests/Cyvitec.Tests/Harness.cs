@@ -86,7 +86,13 @@ namespace Cyvitec.Tests
         {
             Ui(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    // The pages are singletons that outlive Main in the program, so they are
+                    // taken out before Main is disposed with its children.
+                    (form as Main)?.panelContainer.Controls.Clear();
+                    form.Dispose();
+                }
                 return Task.CompletedTask;
             }).Wait();
         }

@@ -68,7 +68,6 @@ namespace Cyvitec.Tests
             await Until(() => view.RowCount == 1);
             filter.SelectedIndex = 2;
             await Until(() => view.RowCount == 2);
-            main.Dispose();
         });
 
         [Fact]
@@ -88,7 +87,6 @@ namespace Cyvitec.Tests
             view.FocusedRowHandle = 0;
             Call(main, "deleteNotificationToolStripMenuItem_Click");
             await Until(() => Rows<TB_Notifications>().Count == 0);
-            main.Dispose();
         });
 
         [Fact]
@@ -102,7 +100,6 @@ namespace Cyvitec.Tests
             await Until(() => main.panelContainer.Controls.Contains(TasksPageUserControl.Instance()));
             Assert.Equal("المهام", Field<Label>(main, "txtPageName").Text);
             await Until(() => Rows<TB_Notifications>().Single().IsRead == true);
-            main.Dispose();
         });
 
         [Fact]
@@ -117,7 +114,6 @@ namespace Cyvitec.Tests
             }
             await Task.Delay(1000);
             Assert.Empty(Messages);
-            main.Dispose();
         });
     }
 }

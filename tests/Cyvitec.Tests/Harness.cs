@@ -42,9 +42,6 @@ namespace Cyvitec.Tests
             Directory.CreateDirectory(mailDir);
             smtp = new SmtpStub.SmtpServer(0, mailDir);
             smtp.Start();
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings["SmtpPort"] = smtp.Port.ToString();
 
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
@@ -80,6 +77,10 @@ namespace Cyvitec.Tests
             lock (Messages) Messages.Clear();
             Answer = DialogResult.Yes;
             LoginAs("admin");
+            // Set after the first use of EF, which reloads the app settings.
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+            settings["SmtpPort"] = smtp.Port.ToString();
         }
 
         public void Dispose()

@@ -87,13 +87,11 @@ namespace Cyvitec.Tests
         {
             Ui(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    // The pages are singletons that outlive Main in the program, so they are
-                    // taken out before Main is disposed with its children.
-                    (form as Main)?.panelContainer.Controls.Clear();
-                    form.Dispose();
-                }
+                List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                // The pages are singletons that outlive Main in the program, so they are taken
+                // out of every Main before any is disposed with its children.
+                foreach (Main main in forms.OfType<Main>()) main.panelContainer.Controls.Clear();
+                foreach (Form form in forms) form.Dispose();
                 return Task.CompletedTask;
             }).Wait();
         }

@@ -141,7 +141,8 @@ namespace Cyvitec.Tests
             Insert(new TB_Orders { ReciverUsername = "موظف أ", State = "مكتمل" });
             Insert(new TB_Orders { SenderUsername = "موظف أ", ReciverUsername = "ب", State = "تم الإرسال" });
             LoginAs("a");
-            using (var main = new Main())
+            var main = new Main();
+            main.Show();
             {
                 await (Task)typeof(Main).GetMethod("UpdateOrderCount", Any).Invoke(main, null);
                 Assert.Equal("الطلبات (2)", main.buttonOrders.Text);
@@ -152,7 +153,8 @@ namespace Cyvitec.Tests
         static async Task OpenNotification(string type, int relatedId, Func<Control> page)
         {
             Insert(new TB_Notifications { Reciver = "مدير النظام", RelatedType = type, RelatedTaskId = relatedId, IsRead = false, AddedDate = DateTime.Now });
-            using (var main = new Main())
+            var main = new Main();
+            main.Show();
             {
                 await main.LoadNotificationsData();
                 var tiles = Field<DevExpress.XtraGrid.Views.Tile.TileView>(main, "tileView1");

@@ -80,6 +80,7 @@ namespace Cyvitec.Tests
             // Set after the first use of EF, which reloads the app settings.
             NameValueCollection settings = ConfigurationManager.AppSettings;
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+            settings["SmtpHost"] = "127.0.0.1";
             settings["SmtpPort"] = smtp.Port.ToString();
         }
 

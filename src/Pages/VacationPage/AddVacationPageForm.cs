@@ -199,6 +199,7 @@ namespace Cyvitec.Pages.VacationPage
                 };
 
                 db.TB_Notifications.Add(newNotificationForSectionManager);
+                await db.SaveChangesAsync();
 
 
                 // جلب الإيميل المرتبط بالمدير
@@ -332,6 +333,8 @@ namespace Cyvitec.Pages.VacationPage
                 tbAdd.OrderAgreeOrderManager = isAdd == false ? txtOrderAgreeManager1.Text : txtOrderAgreeManager.Text;
                 tbAdd.OrderAgreeOrderSectionManager = isAdd == false ? txtOrderAgreeSectionManager1.Text : txtOrderAgreeSectionManager.Text;
                 tbAdd.TellHR = txtHR1.Text;
+                tbAdd.ReasonManager = txtReasonManager.Text;
+                tbAdd.ReasonSectionManager = txtReasonSectionManager.Text;
 
                 // تحديث الحالة بناءً على نوع المستخدم
                 if (buttonAccept.Checked && LoginPageForm.role == "مدير") tbAdd.StateFromManager = "مقبولة";

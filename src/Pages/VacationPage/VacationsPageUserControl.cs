@@ -102,14 +102,6 @@ namespace Cyvitec.Pages.VacationPage
                     .ToListAsync();
                 dataGridView1.DataSource = result;
 
-                dataGridView1.Columns["Id"].Visible = false;
-                foreach (DataGridViewColumn column in dataGridView1.Columns)
-                    column.HeaderText = column.Name.Replace("_", " ");
-                dataGridView1.Columns["ت_الإضافة"].HeaderText = "تاريخ الإضافة";
-                dataGridView1.Columns["تاريخ_البدء"].DefaultCellStyle.Format = "yyyy/MM/dd";
-                dataGridView1.Columns["تاريخ_الإنتهاء"].DefaultCellStyle.Format = "yyyy/MM/dd";
-                dataGridView1.Columns["ت_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
-
                 dataGridView1.ClearSelection();
             }
             catch (Exception ex)
@@ -121,6 +113,19 @@ namespace Cyvitec.Pages.VacationPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+        }
+
+        // Columns are set up on each binding: the grid makes its columns anew when the page is
+        // first placed on the main window.
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            dataGridView1.Columns["Id"].Visible = false;
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                column.HeaderText = column.Name.Replace("_", " ");
+            dataGridView1.Columns["ت_الإضافة"].HeaderText = "تاريخ الإضافة";
+            dataGridView1.Columns["تاريخ_البدء"].DefaultCellStyle.Format = "yyyy/MM/dd";
+            dataGridView1.Columns["تاريخ_الإنتهاء"].DefaultCellStyle.Format = "yyyy/MM/dd";
+            dataGridView1.Columns["ت_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
         }
 
         private void buttonAdd_Click(object sender, EventArgs e)

@@ -49,11 +49,6 @@ namespace Cyvitec.Pages.VacationsRolePage
                     .ToListAsync();
                 dataGridView1.DataSource = result;
 
-                dataGridView1.Columns["Id"].Visible = false;
-                dataGridView1.Columns["اسم_النموذج"].HeaderText = "اسم النموذج";
-                dataGridView1.Columns["ت_الإضافة"].HeaderText = "تاريخ الإضافة";
-                dataGridView1.Columns["ت_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
-
                 dataGridView1.ClearSelection();
             }
             catch (Exception ex)
@@ -65,6 +60,16 @@ namespace Cyvitec.Pages.VacationsRolePage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+        }
+
+        // Columns are set up on each binding: the grid makes its columns anew when the page is
+        // first placed on the main window.
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            dataGridView1.Columns["Id"].Visible = false;
+            dataGridView1.Columns["اسم_النموذج"].HeaderText = "اسم النموذج";
+            dataGridView1.Columns["ت_الإضافة"].HeaderText = "تاريخ الإضافة";
+            dataGridView1.Columns["ت_الإضافة"].DefaultCellStyle.Format = "yyyy/MM/dd";
         }
 
         private void buttonRefresh_Click(object sender, EventArgs e)

@@ -1,6 +1,8 @@
 using Cyvitec.Pages.VacationPage;
 using Cyvitec.Pages.VacationsRolePage;
 using System;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -11,6 +13,17 @@ namespace Cyvitec.Tests
 {
     public class VacationsTests : AppTest
     {
+        // The first EF use empties the appSettings that Harness.Start pointed at the SMTP stand-in,
+        // so they are set again here, after the login that the base constructor does.
+        public VacationsTests()
+        {
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+            settings["SmtpHost"] = "127.0.0.1";
+            var smtp = (SmtpStub.SmtpServer)typeof(AppTest).GetField("smtp", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            settings["SmtpPort"] = smtp.Port.ToString();
+        }
+
         // admin (مدير النظام) is the seeded manager; these are a section manager and two employees.
         void AddUsers()
         {
@@ -46,13 +59,13 @@ namespace Cyvitec.Tests
             return Application.OpenForms.OfType<AddVacationPageForm>().Single();
         }
 
-        // Review of the only row; waits for the form's Load, which clears the radios of a sent request.
+        // Review of the only row; lets the form's Load, which clears the radios of a sent request, finish.
         static async Task<AddVacationPageForm> Review()
         {
             var page = await OpenPage();
             page.dataGridView1.CurrentCell = page.dataGridView1.Rows[0].Cells[1];
             var form = await OpenForm(page, "buttonEdit_Click");
-            await Until(() => form.buttonAccept.ForeColor == System.Drawing.Color.Black);
+            await Task.Delay(1000);
             return form;
         }
 

@@ -42,9 +42,6 @@ namespace Cyvitec.Tests
             Directory.CreateDirectory(mailDir);
             smtp = new SmtpStub.SmtpServer(0, mailDir);
             smtp.Start();
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings["SmtpPort"] = smtp.Port.ToString();
 
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
@@ -80,19 +77,21 @@ namespace Cyvitec.Tests
             lock (Messages) Messages.Clear();
             Answer = DialogResult.Yes;
             LoginAs("admin");
+            // Set after the first use of EF, which reloads the app settings.
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+            settings["SmtpPort"] = smtp.Port.ToString();
         }
 
         public void Dispose()
         {
             Ui(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    // The pages are singletons that outlive Main in the program, so they are
-                    // taken out before Main is disposed with its children.
-                    (form as Main)?.panelContainer.Controls.Clear();
-                    form.Dispose();
-                }
+                List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                // The pages are singletons that outlive Main in the program, so they are taken
+                // out of every Main before any is disposed with its children.
+                foreach (Main main in forms.OfType<Main>()) main.panelContainer.Controls.Clear();
+                foreach (Form form in forms) form.Dispose();
                 return Task.CompletedTask;
             }).Wait();
         }

@@ -1,8 +1,6 @@
 using Cyvitec.Pages.VacationPage;
 using Cyvitec.Pages.VacationsRolePage;
 using System;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -13,16 +11,9 @@ namespace Cyvitec.Tests
 {
     public class VacationsTests : AppTest
     {
-        // The first EF use empties the appSettings that Harness.Start pointed at the SMTP stand-in,
-        // so they are set again here, after the login that the base constructor does.
-        public VacationsTests()
-        {
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings["SmtpHost"] = "127.0.0.1";
-            var smtp = (SmtpStub.SmtpServer)typeof(AppTest).GetField("smtp", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            settings["SmtpPort"] = smtp.Port.ToString();
-        }
+        // The base constructor sets SmtpPort again after EF's first use empties the app settings,
+        // but not SmtpHost, which MailService needs too.
+        public VacationsTests() => System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] = "127.0.0.1";
 
         // admin (مدير النظام) is the seeded manager; these are a section manager and two employees.
         void AddUsers()

@@ -11,10 +11,6 @@ namespace Cyvitec.Tests
 {
     public class VacationsTests : AppTest
     {
-        // The base constructor sets SmtpPort again after EF's first use empties the app settings,
-        // but not SmtpHost, which MailService needs too.
-        public VacationsTests() => System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] = "127.0.0.1";
-
         // admin (مدير النظام) is the seeded manager; these are a section manager and two employees.
         void AddUsers()
         {

@@ -70,11 +70,12 @@ namespace Cyvitec.Pages.UsersPage
                  
                 // The filter reads txtName.Text when the query executes, so the staff name must be
                 // on the label before a load starts. A task matches when the person is either its
-                // admin or its user, and one where they are both is still listed once. Newest
-                // records come first because of the descending Id order.
+                // admin or one of its users (TaskUser is a comma-joined list, so it is matched with
+                // Contains, as Main counts), and one where they are both is still listed once.
+                // Newest records come first because of the descending Id order.
                 var data = await db.TB_Tasks
                     .OrderByDescending(x => x.Id)
-                    .Where(x => x.TaskAdmin == txtName.Text || x.TaskUser == txtName.Text)
+                    .Where(x => x.TaskAdmin == txtName.Text || x.TaskUser.Contains(txtName.Text))
                     .Select(x => new
                     {
                         x.Id,
@@ -694,25 +695,17 @@ namespace Cyvitec.Pages.UsersPage
                 if (dataGridView1.SelectedRows.Count == 1)
                 {
                     DataGridViewRow r = dataGridView1.SelectedRows[0];
-                    OrderOutputReportXtraReport report = new OrderOutputReportXtraReport();
-                    report.txtApplicantPlaceName.Text = r.Cells[1].Value.ToString();
-                    report.txtApplicantReciverName.Text = r.Cells[2].Value.ToString();
-                    report.txtApplicantState.Text = r.Cells[3].Value.ToString();
-                    report.txtApplicantInvoices.Text = Convert.ToBoolean(r.Cells[5].Value) ? "نعم" : "لا";
-                    report.txtApplicantOther.Text = Convert.ToBoolean(r.Cells[6].Value) ? "نعم" : "لا";
-                    report.txtApplicantAmountNumber.Text = r.Cells[8].Value.ToString();
-                    report.txtApplicantAmoundText.Text = r.Cells[9].Value.ToString();
-                    report.txtApplicantInvoiceNumber.Text = r.Cells[10].Value.ToString();
-                    report.txtApplicantOrderDate.Text = Convert.ToDateTime(r.Cells[11].Value).ToString("yyyy-MM-dd");
-                    report.txtApplicantProviderName.Text = r.Cells[12].Value.ToString();
-                    report.txtManagerAdminName.Text = r.Cells[13].Value.ToString();
-                    report.txtManagerAgree.Text = Convert.ToBoolean(r.Cells[14].Value) ? "نعم" : "لا";
-                    report.txtManagerReject.Text = Convert.ToBoolean(r.Cells[15].Value) ? "نعم" : "لا";
-                    report.txtManagerState.Text = r.Cells[16].Value.ToString();
-                    report.txtFinancialAdminName.Text = r.Cells[17].Value.ToString();
-                    report.txtFinancialAgree.Text = Convert.ToBoolean(r.Cells[18].Value) ? "نعم" : "لا";
-                    report.txtFinancialReject.Text = Convert.ToBoolean(r.Cells[19].Value) ? "نعم" : "لا";
-                    report.txtFinancialState.Text = r.Cells[20].Value.ToString();
+                    ProjectReportXtraReport report = new ProjectReportXtraReport();
+                    report.txtName.Text = r.Cells["اسم_المشروع"].Value?.ToString() ?? string.Empty;
+                    report.txtCode.Text = r.Cells["التسلسل"].Value?.ToString() ?? string.Empty;
+                    report.txtDetails.Text = r.Cells["وصف_المشروع"].Value?.ToString() ?? string.Empty;
+                    report.txtUser.Text = r.Cells["المسؤول"].Value?.ToString() ?? string.Empty;
+                    report.txtAdmin.Text = r.Cells["مقدم_المشروع"].Value?.ToString() ?? string.Empty;
+                    report.txtStartDate.Text = r.Cells["تاريخ_البدء"].Value?.ToString() ?? string.Empty;
+                    report.txtEndDate.Text = r.Cells["تاريخ_الإنتهاء"].Value?.ToString() ?? string.Empty;
+                    report.txtDuration.Text = r.Cells["مدة_المشروع"].Value?.ToString() ?? string.Empty;
+                    report.txtState.Text = r.Cells["حالة_المشروع"].Value?.ToString() ?? string.Empty;
+                    report.txtDateReport.Text = DateTime.Now.ToString("yyyy/MM/dd");
 
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
                     saveFileDialog.Filter = "PDF files (*.pdf)|*.pdf";
@@ -792,13 +785,13 @@ namespace Cyvitec.Pages.UsersPage
                         report.txtStartDate.Text = selectedRow.Cells["تاريخ_البدء"].Value?.ToString() ?? string.Empty;
                         report.txtEndDate.Text = selectedRow.Cells["تاريخ_الإنتهاء"].Value?.ToString() ?? string.Empty;
                         report.txtDuration.Text = selectedRow.Cells["المدة"].Value?.ToString() ?? string.Empty;
-                        report.txtOrderAgreeSectionManager.Text = selectedRow.Cells["طلب_من_المدير"].Value?.ToString() ?? string.Empty;
-                        report.txtOrderAgreeManager.Text = selectedRow.Cells["طلب_من_مدير_القسم"].Value?.ToString() ?? string.Empty;
+                        report.txtOrderAgreeManager.Text = selectedRow.Cells["طلب_من_المدير"].Value?.ToString() ?? string.Empty;
+                        report.txtOrderAgreeSectionManager.Text = selectedRow.Cells["طلب_من_مدير_القسم"].Value?.ToString() ?? string.Empty;
                         report.txtHR.Text = selectedRow.Cells["إعلام_قسم"].Value?.ToString() ?? string.Empty;
-                        report.txtReasonManager.Text = selectedRow.Cells["الحالة_من_المدير"].Value?.ToString() ?? string.Empty;
-                        report.txtReasonSectionManager.Text = selectedRow.Cells["الحالة_من_مدير_القسم"].Value?.ToString() ?? string.Empty;
-                        report.txtStateFromManager.Text = selectedRow.Cells["السبب_من_المدير"].Value?.ToString() ?? string.Empty;
-                        report.txtStateFromSectionManager.Text = selectedRow.Cells["السبب_من_مدير_القسم"].Value?.ToString() ?? string.Empty;
+                        report.txtStateFromManager.Text = selectedRow.Cells["الحالة_من_المدير"].Value?.ToString() ?? string.Empty;
+                        report.txtStateFromSectionManager.Text = selectedRow.Cells["الحالة_من_مدير_القسم"].Value?.ToString() ?? string.Empty;
+                        report.txtReasonManager.Text = selectedRow.Cells["السبب_من_المدير"].Value?.ToString() ?? string.Empty;
+                        report.txtReasonSectionManager.Text = selectedRow.Cells["السبب_من_مدير_القسم"].Value?.ToString() ?? string.Empty;
                         report.txtDateReport.Text = DateTime.Now.ToString("yyyy/MM/dd");
 
 
@@ -1456,13 +1449,13 @@ namespace Cyvitec.Pages.UsersPage
                         else if (order_state_manager == "مؤجلة" || order_state == "مؤجلة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_المدير"].Style.BackColor = ColorTranslator.FromHtml("#f5e89d");
-                            dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
+                            dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#f5e89d");
 
                         }
                         else if (order_state_manager == "مرفوضة" || order_state == "مرفوضة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_المدير"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
-                            dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
+                            dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
                         }
                     }
                 }

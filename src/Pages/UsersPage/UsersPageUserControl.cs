@@ -296,6 +296,12 @@ namespace Cyvitec.Pages.UsersPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            finally
+            {
+                // ✅ وكذلك عند الخروج المبكر
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
         }
         private Image ByteArrayToImage(byte[] byteArray)
         {
@@ -534,6 +540,12 @@ namespace Cyvitec.Pages.UsersPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            finally
+            {
+                // ✅ وكذلك عند الخروج المبكر
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
         }
 
         private async void txtSearch_TextChanged(object sender, EventArgs e)
@@ -713,6 +725,12 @@ namespace Cyvitec.Pages.UsersPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            finally
+            {
+                // ✅ وكذلك عند الخروج المبكر
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
         }
 
         private void buttonRefresh_Click(object sender, EventArgs e)
@@ -751,6 +769,8 @@ namespace Cyvitec.Pages.UsersPage
                 }).ToListAsync();
 
                 var idList = list.Select(x => x.Id).ToArray();
+                if (idList.Length == 0)
+                    return;
                 int noOfItemIndex = txtNumberOfPages.SelectedIndex * Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems;
 
                 dataGridView1.DataSource = list

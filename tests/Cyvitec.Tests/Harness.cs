@@ -55,7 +55,9 @@ namespace Cyvitec.Tests
                 closer.Tick += (s, e) => CloseMessageBoxes();
                 closer.Start();
                 ready.Set();
-                Application.Run();
+                // Main's FormClosed calls Application.Exit, which ends the loop; the next test
+                // needs it again.
+                while (true) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -84,7 +86,13 @@ namespace Cyvitec.Tests
         {
             Ui(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    // The pages are singletons that outlive Main in the program, so they are
+                    // taken out before Main is disposed with its children.
+                    (form as Main)?.panelContainer.Controls.Clear();
+                    form.Dispose();
+                }
                 return Task.CompletedTask;
             }).Wait();
         }

@@ -2,8 +2,12 @@ using System.Windows.Forms;
 
 namespace Cyvitec.Pages.AboutPage
 {
-    // Placeholder until this form is written.
-    public class AboutPage : Form
+    public partial class AboutPage : Form
     {
+        public AboutPage()
+        {
+            InitializeComponent();
+            lblVersion.Text = "الإصدار " + typeof(AboutPage).Assembly.GetName().Version;
+        }
     }
 }

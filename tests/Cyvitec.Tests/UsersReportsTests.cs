@@ -347,12 +347,14 @@ namespace Cyvitec.Tests
             Insert(new TB_Tasks { TaskName = "مهمة سارة", TaskUser = "سارة" });
             var page = Host(new ReportsPageUserControl());
             await Until(() => page.dataGridView1.Rows.Count == 2);
+            Assert.False(page.dataGridView1.Columns["Id"].Visible);
             Select(page.dataGridView1, id);
             Click(page, "buttonShow");
             await Until(() => Application.OpenForms.OfType<UserReportForm>().Any(f => f.dataGridView1.Rows.Count == 1));
             UserReportForm form = Application.OpenForms.OfType<UserReportForm>().Single();
             Assert.Equal("سارة", form.txtName.Text);
             Assert.Equal("مهمة سارة", form.dataGridView1.Rows[0].Cells["اسم_المهمة"].Value);
+            Assert.Empty(Messages);
         });
 
         [Fact]
@@ -365,6 +367,7 @@ namespace Cyvitec.Tests
             Assert.Equal(Admin, page.reportForm.txtName.Text);
             Assert.Equal("مهمتي", page.reportForm.dataGridView1.Rows[0].Cells["اسم_المهمة"].Value);
             Assert.True(page.reportForm.Visible);
+            Assert.False(page.reportForm.dataGridView1.Columns["Id"].Visible);
         });
     }
 }

@@ -40,9 +40,6 @@ namespace Cyvitec.Pages.ReportsPage
                     الصلاحية = x.Role,
                 }).ToListAsync();
                 dataGridView1.DataSource = list;
-
-                dataGridView1.Columns["Id"].Visible = false;
-                dataGridView1.Columns["الإسم_الكامل"].HeaderText = "الاسم الكامل";
             }
             catch (Exception ex)
             {
@@ -53,6 +50,14 @@ namespace Cyvitec.Pages.ReportsPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+        }
+
+        // Runs after every binding, including the one that happens when the page is first placed
+        // in Main, which regenerates the columns.
+        private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            dataGridView1.Columns["Id"].Visible = false;
+            dataGridView1.Columns["الإسم_الكامل"].HeaderText = "الاسم الكامل";
         }
 
         // Singelton

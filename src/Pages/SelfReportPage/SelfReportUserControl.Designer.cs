@@ -27,6 +27,7 @@ namespace Cyvitec.Pages.SelfReportPage
             this.Name = "SelfReportUserControl";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Size = new System.Drawing.Size(1064, 556);
+            this.Load += new System.EventHandler(this.SelfReportUserControl_Load);
             this.ResumeLayout(false);
 
         }

@@ -24,6 +24,12 @@ namespace Cyvitec.Pages.SelfReportPage
             };
             Controls.Add(reportForm);
             reportForm.Show();
+        }
+
+        // Loaded once the page is placed, because placing it rebinds the grid and drops the
+        // column headers set by an earlier load.
+        private void SelfReportUserControl_Load(object sender, System.EventArgs e)
+        {
             _ = LoadDataAsync();
         }
 

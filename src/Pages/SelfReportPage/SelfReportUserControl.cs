@@ -1,22 +1,49 @@
+using Cyvitec.Pages.UsersPage;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Cyvitec.Pages.SelfReportPage
 {
-    // Placeholder until this page is written.
-    public class SelfReportUserControl : UserControl
+    /// <summary>
+    /// Shows UserReportForm for the logged-in user inside the page.
+    /// </summary>
+    public partial class SelfReportUserControl : UserControl
     {
-        static SelfReportUserControl instance;
-        public static SelfReportUserControl Instance()
+        static SelfReportUserControl selfReportUserControl;
+        public UserReportForm reportForm;
+
+        public SelfReportUserControl()
         {
-            if (instance == null || instance.IsDisposed)
-                instance = new SelfReportUserControl();
-            return instance;
+            InitializeComponent();
+            reportForm = new UserReportForm
+            {
+                TopLevel = false,
+                FormBorderStyle = FormBorderStyle.None,
+                WindowState = FormWindowState.Normal,
+                Dock = DockStyle.Fill,
+            };
+            Controls.Add(reportForm);
+            reportForm.Show();
         }
 
-        public Task LoadDataAsync()
+        // Loaded once the page is placed, because placing it rebinds the grid and drops the
+        // column headers set by an earlier load.
+        private void SelfReportUserControl_Load(object sender, System.EventArgs e)
         {
-            return Task.CompletedTask;
+            _ = LoadDataAsync();
+        }
+
+        public async Task LoadDataAsync()
+        {
+            // LoginPageForm.username is the user's full name, which the report's loads filter on.
+            reportForm.txtName.Text = LoginPageForm.username;
+            await reportForm.LoadTasksDataAsync();
+        }
+
+        // Singelton
+        public static SelfReportUserControl Instance()
+        {
+            return selfReportUserControl ?? (selfReportUserControl = new SelfReportUserControl());
         }
     }
 }

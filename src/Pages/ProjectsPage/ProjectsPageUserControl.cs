@@ -372,6 +372,9 @@ namespace Cyvitec.Pages.ProjectsPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
                 if (loadingPage != null && !loadingPage.IsDisposed) loadingPage.Hide();
             }
         }
@@ -466,9 +469,9 @@ namespace Cyvitec.Pages.ProjectsPage
 
                     report.txtName.Text = selectedRow.Cells["اسم_المشروع"].Value != null ? selectedRow.Cells["اسم_المشروع"].Value.ToString() : string.Empty;
                     report.txtCode.Text = selectedRow.Cells["التسلسل"].Value != null ? selectedRow.Cells["التسلسل"].Value.ToString() : string.Empty;
-                    report.txtDetails.Text = selectedRow.Cells["مقدم_المشروع"].Value != null ? selectedRow.Cells["مقدم_المشروع"].Value.ToString() : string.Empty;
+                    report.txtDetails.Text = selectedRow.Cells["وصف_المشروع"].Value != null ? selectedRow.Cells["وصف_المشروع"].Value.ToString() : string.Empty;
                     report.txtUser.Text = selectedRow.Cells["المسؤول"].Value != null ? selectedRow.Cells["المسؤول"].Value.ToString() : string.Empty;
-                    report.txtAdmin.Text = selectedRow.Cells["وصف_المشروع"].Value != null ? selectedRow.Cells["وصف_المشروع"].Value.ToString() : string.Empty;
+                    report.txtAdmin.Text = selectedRow.Cells["مقدم_المشروع"].Value != null ? selectedRow.Cells["مقدم_المشروع"].Value.ToString() : string.Empty;
                     // Date cells use DateTime.ToString with the current culture. Only the report
                     // date has a fixed format.
                     report.txtStartDate.Text = selectedRow.Cells["تاريخ_البدء"].Value != null ? selectedRow.Cells["تاريخ_البدء"].Value.ToString() : string.Empty;
@@ -761,7 +764,8 @@ namespace Cyvitec.Pages.ProjectsPage
                 var addPage = new AddProjectPageForm
                 {
                     id = id,
-                    isAdd = false
+                    isAdd = false,
+                    page = this
                 };
 
                 addPage.txtProjectName.Text = tbAdd.Name;
@@ -826,6 +830,9 @@ namespace Cyvitec.Pages.ProjectsPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
                 if (loadingPage != null && !loadingPage.IsDisposed) loadingPage.Hide();
             }
         }
@@ -853,10 +860,9 @@ namespace Cyvitec.Pages.ProjectsPage
         }
 
         /// <summary>
-        /// Pages by position in the newest-first list. It takes the Id at offset index × page size,
-        /// then up to a page of rows with Id at or below it. Example: page size 20 and index 2 give
-        /// offset 40, so rows 41 to 60 are shown. This matches Skip(40).Take(20) only while the
-        /// list stays sorted by descending Id and Ids are unique.
+        /// Pages by position in the newest-first list. It skips index × page size rows, then shows
+        /// up to a page. Example: page size 20 and index 2 give offset 40, so rows 41 to 60 are
+        /// shown. An empty table shows an empty page.
         /// </summary>
         private async void txtNumberOfPages_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -886,15 +892,13 @@ namespace Cyvitec.Pages.ProjectsPage
                             ت_الإضافة = x.AddDate
                         }).ToListAsync();
 
-                    var idList = list.Select(x => x.Id).ToArray();
-
                     // The combo's index drives the offset, not the item text. The lone item 0 and
                     // item 1 both sit at index 0, and both show the first page.
                     var index = txtNumberOfPages.SelectedIndex;
                     var noOfItemIndex = index * Properties.Settings.Default.NoOfDataGridViewItems;
 
                     dataGridView1.DataSource = list
-                        .Where(x => x.Id <= idList[noOfItemIndex])
+                        .Skip(noOfItemIndex)
                         .Take(Properties.Settings.Default.NoOfDataGridViewItems)
                         .ToList();
 
@@ -922,13 +926,11 @@ namespace Cyvitec.Pages.ProjectsPage
                             ت_الإضافة = x.AddDate
                         }).ToListAsync();
 
-                    var idList = list.Select(x => x.Id).ToArray();
-
                     var index = txtNumberOfPages.SelectedIndex;
                     var noOfItemIndex = index * Properties.Settings.Default.NoOfDataGridViewItems;
 
                     dataGridView1.DataSource = list
-                        .Where(x => x.Id <= idList[noOfItemIndex])
+                        .Skip(noOfItemIndex)
                         .Take(Properties.Settings.Default.NoOfDataGridViewItems)
                         .ToList();
 

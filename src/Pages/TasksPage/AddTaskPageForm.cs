@@ -243,7 +243,7 @@ namespace Cyvitec.Pages.TasksPage
                         </head>
                         <body>
                             <h1> تم إسناد مهمة جديدة إليك</h1>
-                            <p>مرحبًا {tbAdd.TaskUser},</p>
+                            <p>مرحبًا {user},</p>
                             <p><strong>تفاصيل المهمة:</strong></p>
                             <ul>
                                 <li><strong>العنوان:</strong> {tbAdd.TaskName}</li>
@@ -260,7 +260,7 @@ namespace Cyvitec.Pages.TasksPage
                         // Mail goes out only after both saves. If sending fails, the task is
                         // already stored, but the error message appears and the toast and
                         // ClearData are skipped.
-                        await mailService.SendEmailAsync(userEmail, "Cyvitec المهام", htmlBody, tbAdd.TaskUser);
+                        await mailService.SendEmailAsync(userEmail, "Cyvitec المهام", htmlBody, user);
                     }
                 }
                 // إنشاء الصفحة
@@ -395,6 +395,8 @@ namespace Cyvitec.Pages.TasksPage
                     Message = "تم تعديل حالة المهمة: " + tbAdd.TaskName + " من " + oldTaskState + " إلى " + tbAdd.TaskState,
                     Sender = LoginPageForm.username,
                     Reciver = tbAdd.TaskAdmin, // إرسال للمسؤول عن المهمة
+                    RelatedTaskId = tbAdd.Id,
+                    RelatedType = "Task",
                     IsRead = false,
                     AddedDate = DateTime.Now.Date
                 };

@@ -1,0 +1,371 @@
+using Cyvitec.Pages.LoadingPage;
+using Cyvitec.Pages.UsersPage;
+using Cyvitec.Toasts;
+using System;
+using System.Data.Entity;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Cyvitec.Pages.ProjectsPage
+{
+    public partial class AddProjectPageForm : Form
+    {
+        DBTMSChartiyEntities db;
+        TB_Projects tbAdd;
+        TB_SystemRecrods tbSystemRecords;
+        bool selectedFile = false;
+        string[] FileNames;
+        /// <summary>
+        /// Zero means a new project is being added. Any other value is the project being edited.
+        /// </summary>
+        public int id;
+        public bool isAdd;
+        /// <summary>
+        /// When true, Load shows the next code and the add stores a freshly computed one.
+        /// </summary>
+        public bool autoGetCode = false;
+        public ProjectsPageUserControl page;
+        private readonly LoadingPageForm loadingPage;
+
+        public AddProjectPageForm()
+        {
+            InitializeComponent();
+            loadingPage = new LoadingPageForm();
+        }
+
+        // Decides between add and edit by id, as AddTaskPageForm does
+        public async void Add()
+        {
+            if (Properties.Settings.Default.EndDate < DateTime.Now && Properties.Settings.Default.IsActive == false)
+            {
+                MessageBox.Show("يرجى تفعيل البرنامج اولا.", "Cyvitec - المهام", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else if (ValidateRequiredFields())
+            {
+                // التحقق من وجود سبب التأخير عند التعديل في حالة تجاوز تاريخ النهاية
+                if (!isAdd && txtEndDate.Value < DateTime.Now && string.IsNullOrWhiteSpace(txtReasonLate.Text))
+                {
+                    MessageBox.Show("يرجى تعبئة سبب التأخير", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                if (id == 0)
+                {
+                    await AddDataAsync();
+                }
+                else
+                {
+                    await EditDataAsync();
+                }
+
+                await page.LoadDataAsync();
+                Close();
+            }
+        }
+
+        private bool ValidateRequiredFields()
+        {
+            if (string.IsNullOrWhiteSpace(txtProjectName.Text) || string.IsNullOrWhiteSpace(txtAdmin.Text) || string.IsNullOrWhiteSpace(txtCode.Text))
+            {
+                MessageBox.Show("يرجى ملئ جميع الحقول التي تحتوي على علامة * ثم اعد المحاولة", "خطأ ادخال", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+            return true;
+        }
+
+        public async Task AddDataAsync()
+        {
+            try
+            {
+                db = new DBTMSChartiyEntities();
+                tbAdd = new TB_Projects
+                {
+                    Name = txtProjectName.Text,
+                    Code = autoGetCode ? GetNextStoreCode() : txtCode.Text,
+                    ProjectSender = LoginPageForm.username,
+                    ProjectResponsible = txtUser.Text,
+                    AddDate = DateTime.Now.Date
+                };
+                SetProjectData();
+                db.Entry(tbAdd).State = EntityState.Added;
+
+                tbSystemRecords = new TB_SystemRecrods
+                {
+                    Username = LoginPageForm.username,
+                    SectionName = LoginPageForm.section,
+                    Procedure = "عملية إضافة مشروع",
+                    TaskType = "مشروع",
+                    AddedDate = DateTime.Now.Date,
+                    Details = "تم إضافة المشروع " + txtProjectName.Text + " من " + txtAdmin.Text +
+                              " إلى " + txtUser.Text + " (المدة: " + txtDuration.Text + " يوم)"
+                };
+                db.Entry(tbSystemRecords).State = EntityState.Added;
+
+                // Saved first so the notification can carry the new project's Id.
+                await db.SaveChangesAsync();
+
+                db.TB_Notifications.Add(new TB_Notifications
+                {
+                    Message = "تم إسناد المشروع: " + tbAdd.Name + " من " + tbAdd.ProjectSender,
+                    Sender = LoginPageForm.username,
+                    Reciver = tbAdd.ProjectResponsible,
+                    RelatedTaskId = tbAdd.Id,
+                    RelatedType = "Project",
+                    IsRead = false,
+                    AddedDate = DateTime.Now.Date
+                });
+                await db.SaveChangesAsync();
+
+                var toastPageForm = new ToastPageForm();
+                toastPageForm.txtMessageText.Text = "تمت عملية إضافة مشروع بنجاح";
+                toastPageForm.Show();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("خطأ أثناء إضافة المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public async Task EditDataAsync()
+        {
+            try
+            {
+                db = new DBTMSChartiyEntities();
+                tbAdd = await db.TB_Projects.FindAsync(id);
+                if (tbAdd == null)
+                {
+                    MessageBox.Show("المشروع غير موجود في قاعدة البيانات.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                string oldState = tbAdd.State;
+                tbAdd.Name = txtProjectName.Text;
+                tbAdd.Code = txtCode.Text;
+                tbAdd.ProjectResponsible = txtUser.Text;
+                SetProjectData();
+                db.Entry(tbAdd).State = EntityState.Modified;
+
+                string details = LoginPageForm.username + " قام بتعديل حالة المشروع: " + tbAdd.Name + " من " + oldState + " إلى " + tbAdd.State;
+                tbSystemRecords = new TB_SystemRecrods
+                {
+                    Username = LoginPageForm.username,
+                    SectionName = LoginPageForm.section,
+                    Procedure = "عملية تعديل مشروع",
+                    TaskType = "مشروع",
+                    Details = details,
+                    AddedDate = DateTime.Now.Date
+                };
+                db.Entry(tbSystemRecords).State = EntityState.Added;
+
+                db.TB_Notifications.Add(new TB_Notifications
+                {
+                    Message = "تم تعديل حالة المشروع: " + tbAdd.Name + " من " + oldState + " إلى " + tbAdd.State,
+                    Sender = LoginPageForm.username,
+                    Reciver = tbAdd.ProjectResponsible,
+                    RelatedTaskId = tbAdd.Id,
+                    RelatedType = "Project",
+                    IsRead = false,
+                    AddedDate = DateTime.Now.Date
+                });
+                await db.SaveChangesAsync();
+
+                var toastPageForm = new ToastPageForm();
+                toastPageForm.txtMessageText.Text = "تمت عملية تعديل المشروع بنجاح";
+                toastPageForm.Show();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("خطأ أثناء تعديل المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        // Fields written the same way on add and on edit
+        private void SetProjectData()
+        {
+            tbAdd.Description = txtDetails.Text;
+            tbAdd.AnswersAndDetails = txtAnswersAndDetails.Text;
+            tbAdd.StartDate = txtStartDate.Value;
+            tbAdd.EndDate = txtEndDate.Value;
+            tbAdd.Duration = Convert.ToInt32(txtDuration.Text);
+            tbAdd.ReasonLate = txtReasonLate.Text;
+
+            // The last checked box decides the state, as on the task add.
+            tbAdd.State = txtState.Text;
+            if (txtCheckBoxDone.Checked) tbAdd.State = "مكتمل في الوقت المحدد";
+            if (txtCheckBoxDoneAfterEndDate.Checked) tbAdd.State = "مكتمل بعد إنتهاء المدة";
+            if (txtCheckBoxClose.Checked) tbAdd.State = "لم يتم";
+
+            // Only the first selected path is stored.
+            if (selectedFile)
+            {
+                tbAdd.FileName = Path.GetFileNameWithoutExtension(FileNames[0]);
+                tbAdd.FileExt = Path.GetExtension(FileNames[0]);
+                tbAdd.FileFile = File.ReadAllBytes(FileNames[0]);
+                tbAdd.FileSize = tbAdd.FileFile.Length;
+            }
+        }
+
+        // Next code after the project with the highest Id, as tasks get theirs
+        private string GetNextStoreCode()
+        {
+            var lastEntry = new DBTMSChartiyEntities().TB_Projects.OrderByDescending(x => x.Id).FirstOrDefault();
+            if (lastEntry != null)
+            {
+                int next = int.Parse(lastEntry.Code) + 1;
+                if (next > 9999)
+                {
+                    next = 1;
+                }
+                return next.ToString("D4");
+            }
+            return "0001";
+        }
+
+        public void GetAdminAndUserAndProjectData()
+        {
+            db = new DBTMSChartiyEntities();
+
+            // المسؤول يختار من أسماء المستخدمين
+            txtUser.Items.Clear();
+            txtUser.Items.AddRange(db.TB_Users.Select(x => x.Fullname).ToArray());
+
+            // The sender is the logged-in user on add and the stored sender on edit.
+            txtAdmin.Text = LoginPageForm.username;
+            if (isAdd == false)
+            {
+                tbAdd = db.TB_Projects.Where(x => x.Id == id).FirstOrDefault();
+                txtAdmin.Text = tbAdd.ProjectSender;
+                txtUser.SelectedItem = tbAdd.ProjectResponsible;
+            }
+        }
+
+        public void ProjectDateCalculation()
+        {
+            int durationDate = (txtEndDate.Value - txtStartDate.Value).Days;
+            txtDuration.Text = durationDate.ToString();
+
+            if (durationDate == 0)
+            {
+                txtState.Text = "اليوم";
+            }
+            else if (durationDate == 1)
+            {
+                txtState.Text = "غدا";
+            }
+            else if (durationDate > 1)
+            {
+                txtState.Text = " بعد " + durationDate.ToString() + " ايام";
+            }
+            else
+            {
+                txtState.Text = "غير مكتمل";
+            }
+        }
+
+        private void AddProjectPageForm_Load(object sender, EventArgs e)
+        {
+            if (txtState.Text == "لم يتم")
+            {
+                txtCheckBoxClose.Checked = true;
+            }
+            if (txtState.Text == "مكتمل في الوقت المحدد" || txtState.Text == "مكتمل")
+            {
+                txtCheckBoxDone.Checked = true;
+            }
+            if (txtState.Text == "مكتمل بعد إنتهاء المدة")
+            {
+                txtCheckBoxDoneAfterEndDate.Checked = true;
+            }
+
+            if (autoGetCode == true)
+            {
+                txtCode.Text = GetNextStoreCode();
+            }
+            if (isAdd == true)
+            {
+                GetAdminAndUserAndProjectData();
+            }
+            if (id == 0)
+            {
+                ProjectDateCalculation();
+            }
+            txtProjectName.Focus();
+        }
+
+        private void txtStartDate_ValueChanged(object sender, EventArgs e)
+        {
+            ProjectDateCalculation();
+        }
+
+        private void txtEndDate_ValueChanged(object sender, EventArgs e)
+        {
+            ProjectDateCalculation();
+        }
+
+        private void txtCheckBoxDone_CheckedChanged(object sender, EventArgs e)
+        {
+            txtCheckBoxDone.ForeColor = Color.Green;
+            txtCheckBoxDoneAfterEndDate.ForeColor = Color.Black;
+            txtCheckBoxClose.ForeColor = Color.Black;
+        }
+
+        private void txtCheckBoxDoneAfterEndDate_CheckedChanged(object sender, EventArgs e)
+        {
+            txtCheckBoxDoneAfterEndDate.ForeColor = Color.Yellow;
+            txtCheckBoxDone.ForeColor = Color.Black;
+            txtCheckBoxClose.ForeColor = Color.Black;
+        }
+
+        private void txtCheckBoxClose_CheckedChanged(object sender, EventArgs e)
+        {
+            txtCheckBoxClose.ForeColor = Color.OrangeRed;
+        }
+
+        private void buttonSelectFiles_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                OpenFileDialog open = new OpenFileDialog();
+                if (open.ShowDialog() == DialogResult.OK)
+                {
+                    FileNames = open.FileNames;
+                    MessageBox.Show("تم إختيار الملف", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    selectedFile = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void buttonSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Show();
+
+                Add();
+
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("حدث خطأ أثناء الحفظ:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
+        }
+
+        private void buttonClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

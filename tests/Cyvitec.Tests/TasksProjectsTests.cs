@@ -1,0 +1,347 @@
+using ClosedXML.Excel;
+using Cyvitec.Pages.LoadingPage;
+using Cyvitec.Pages.ProjectsPage;
+using Cyvitec.Pages.TasksPage;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cyvitec.Tests
+{
+    public class TasksProjectsTests : AppTest
+    {
+        static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
+
+        /// <summary>Shows the page in a window and waits until its grid holds the expected rows
+        /// and the paging handler that the load sets off has rebound it.</summary>
+        static async Task<DataGridView> Shown(UserControl page, int rows)
+        {
+            var host = new Form { Width = 1300, Height = 800 };
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            var grid = Find<DataGridView>(page, "dataGridView1");
+            await Until(() => grid.Rows.Count == rows);
+            await Task.Delay(300);
+            await Until(() => grid.Rows.Count == rows);
+            return grid;
+        }
+
+        /// <summary>Answers the next file dialog with this path, as a user typing it and pressing
+        /// the open/save button.</summary>
+        static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var owner = (FileDialog)typeof(CommonDialog).GetNestedType("DialogForm", flags | BindingFlags.NonPublic).GetField("owner", flags).GetValue(dialog);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(owner, new object[] { null, EventArgs.Empty });
+            };
+            timer.Start();
+        }
+
+        /// <summary>Clicks a button whose handler opens the written file afterwards. Mono here has
+        /// no program to open it with, so that last step may throw.</summary>
+        static void ClickAndIgnoreOpening(Button button)
+        {
+            try { button.PerformClick(); }
+            catch (System.ComponentModel.Win32Exception) { }
+        }
+
+        static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+
+        static int AddUser(string fullname, string username, string email = null) =>
+            Insert(new TB_Users { Fullname = fullname, Username = username, Password = username, Role = "مستخدم", Email = email });
+
+        static int AddTask(string name, string code = "0001") => Insert(new TB_Tasks
+        {
+            TaskName = name, Code = code, TaskAdmin = "مدير النظام", TaskUser = "سعاد", TaskProject = "",
+            TaskDescription = "وصف " + name, TaskStart = DateTime.Now, TaskEnd = DateTime.Now.AddDays(2),
+            TaskDuration = 2, TaskState = " بعد 2 ايام", AddDate = DateTime.Now.Date
+        });
+
+        static int AddProject(string name, DateTime end) => Insert(new TB_Projects
+        {
+            Name = name, Code = "0001", ProjectSender = "مدير النظام", ProjectResponsible = "سعاد",
+            Description = "وصف المشروع", StartDate = end.AddDays(-5), EndDate = end, Duration = 5,
+            State = "اليوم", AddDate = DateTime.Now.Date
+        });
+
+        [Fact]
+        public Task Adds_task_records_it_and_mails_each_assignee() => Ui(async () =>
+        {
+            AddUser("سعاد", "suad", "suad@example.com");
+            AddUser("خالد", "khaled", "khaled@example.com");
+            var page = new TasksPageUserControl();
+            await Shown(page, 0);
+            var form = new AddTaskPageForm { id = 0, isAdd = true, autoGetCode = true, page = page };
+            form.Show();
+            form.txtTaskName.Text = "مهمة التقرير";
+            form.txtNotHave.Checked = true;
+            form.txtEndDate.Value = DateTime.Now.AddDays(3);
+            form.txtCheckedListBoxUsers.SetItemChecked(form.txtCheckedListBoxUsers.Items.IndexOf("سعاد"), true);
+            form.txtCheckedListBoxUsers.SetItemChecked(form.txtCheckedListBoxUsers.Items.IndexOf("خالد"), true);
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
+
+            var task = Rows<TB_Tasks>().Single();
+            Assert.Equal("0001", task.Code);
+            Assert.Equal("سعاد, خالد", task.TaskUser);
+            Assert.Equal(3, task.TaskDuration);
+            Assert.Equal("عملية إضافة مهمة", Rows<TB_SystemRecrods>().Single().Procedure);
+            Assert.Single(Rows<TB_UserActions>());
+            var notes = Rows<TB_Notifications>();
+            Assert.Equal(new[] { "سعاد", "خالد" }, notes.Select(n => n.Reciver));
+            Assert.All(notes, n => { Assert.Equal("Task", n.RelatedType); Assert.Equal(task.Id, n.RelatedTaskId); });
+
+            var mails = Mails();
+            Assert.Equal(2, mails.Count);
+            var mail = mails.Single(m => m.To.ToString().Contains("suad@example.com"));
+            Assert.Contains("مرحبًا سعاد,", mail.HtmlBody);
+            Assert.DoesNotContain("خالد", mail.HtmlBody);
+            Assert.Equal(1, page.Controls.Find("dataGridView1", true).Cast<DataGridView>().Single().Rows.Count);
+        });
+
+        [Fact]
+        public Task Assignee_marks_task_done_and_admin_is_notified() => Ui(async () =>
+        {
+            AddUser("سعاد", "suad");
+            int id = AddTask("مهمة");
+            LoginAs("suad");
+            var page = new TasksPageUserControl();
+            var grid = await Shown(page, 1);
+            grid.CurrentCell = grid.Rows[0].Cells["اسم_المهمة"];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+            var form = Application.OpenForms.OfType<AddTaskPageForm>().Single();
+            Assert.Same(page, form.page);
+            form.txtCheckBoxDone.Checked = true;
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
+
+            Assert.Equal("مكتمل في الوقت المحدد", Rows<TB_Tasks>().Single().TaskState);
+            var note = Rows<TB_Notifications>().Single();
+            Assert.Equal("مدير النظام", note.Reciver);
+            Assert.Equal("Task", note.RelatedType);
+            Assert.Equal(id, note.RelatedTaskId);
+            Assert.Contains("admin@example.com", Mails().Single().To.ToString());
+        });
+
+        [Fact]
+        public Task Deletes_selected_task() => Ui(async () =>
+        {
+            AddTask("أولى");
+            AddTask("ثانية", "0002");
+            var page = new TasksPageUserControl();
+            var grid = await Shown(page, 2);
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Find<Button>(page, "buttonDelete").PerformClick();
+            await Until(() => Rows<TB_Tasks>().Count == 1);
+
+            Assert.Equal("ثانية", Rows<TB_Tasks>().Single().TaskName);
+            Assert.Equal("عملية حذف مهمة", Rows<TB_SystemRecrods>().Single().Procedure);
+        });
+
+        [Fact]
+        public Task Search_narrows_the_tasks() => Ui(async () =>
+        {
+            AddTask("alpha");
+            AddTask("beta", "0002");
+            var page = new TasksPageUserControl();
+            var grid = await Shown(page, 2);
+            Find<TextBox>(page, "txtSearch").Text = "ALP";
+            await Until(() => grid.Rows.Count == 1);
+            Assert.Equal("alpha", grid.Rows[0].Cells["اسم_المهمة"].Value);
+        });
+
+        [Fact]
+        public Task Prints_task_to_file() => Ui(async () =>
+        {
+            AddTask("alpha");
+            var page = new TasksPageUserControl();
+            var grid = await Shown(page, 1);
+            grid.Rows[0].Selected = true;
+            string path = TempFile(".pdf");
+            AnswerFileDialog(path);
+            ClickAndIgnoreOpening(Find<Button>(page, "buttonPrint"));
+
+            string report = File.ReadAllText(path);
+            Assert.Contains("txtTaskName: alpha", report);
+            Assert.Contains("txtDetails: وصف alpha", report);
+            Assert.Contains("txtAdmin: مدير النظام", report);
+            Assert.Contains("txtUser: سعاد", report);
+        });
+
+        [Fact]
+        public Task Exports_tasks_to_xlsx() => Ui(async () =>
+        {
+            AddTask("alpha");
+            var page = new TasksPageUserControl();
+            await Shown(page, 1);
+            string path = TempFile(".xlsx");
+            AnswerFileDialog(path);
+            Find<Button>(page, "buttonExportToExcel").PerformClick();
+
+            using (var book = new XLWorkbook(path))
+            {
+                var sheet = book.Worksheet("Tasks");
+                Assert.Equal("اسم المهمة", sheet.Cell(1, 2).GetString());
+                Assert.Equal("alpha", sheet.Cell(2, 2).GetString());
+            }
+        });
+
+        [Fact]
+        public Task Downloads_task_attachment() => Ui(async () =>
+        {
+            string name = "attachment-" + Guid.NewGuid().ToString("N");
+            int id = Insert(new TB_Tasks { TaskName = "t", Code = "0001", TaskAdmin = "مدير النظام", TaskUser = "",
+                FileName = name, FileExt = ".txt", FileFile = new byte[] { 1, 2, 3 } });
+            string downloads = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads");
+            Directory.CreateDirectory(downloads);
+            var form = new AddTaskPageForm { id = id, isAdd = false };
+            form.Show();
+            Find<Button>(form, "buttonDownloadFiles").PerformClick();
+            await Until(() => Messages.Contains("تم تنزيل الملف بنجاح."));
+
+            string path = Path.Combine(downloads, name + ".txt");
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(path));
+            File.Delete(path);
+        });
+
+        [Fact]
+        public Task Adds_edits_and_deletes_project_with_notifications() => Ui(async () =>
+        {
+            AddUser("سعاد", "suad");
+            var page = new ProjectsPageUserControl();
+            var grid = await Shown(page, 0);
+            Find<Button>(page, "buttonAdd").PerformClick();
+            var form = Application.OpenForms.OfType<AddProjectPageForm>().Single();
+            Assert.Equal("0001", form.txtCode.Text);
+            Assert.Equal("مدير النظام", form.txtAdmin.Text);
+            form.txtProjectName.Text = "مشروع المبنى";
+            form.txtUser.SelectedItem = "سعاد";
+            form.txtDetails.Text = "تفاصيل";
+            form.txtEndDate.Value = DateTime.Now.AddDays(5);
+            Assert.Equal("5", form.txtDuration.Text);
+            string file = TempFile(".txt");
+            File.WriteAllText(file, "مرفق");
+            AnswerFileDialog(file);
+            form.buttonSelectFiles.PerformClick();
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed && grid.Rows.Count == 1);
+
+            var project = Rows<TB_Projects>().Single();
+            Assert.Equal("0001", project.Code);
+            Assert.Equal("مدير النظام", project.ProjectSender);
+            Assert.Equal("سعاد", project.ProjectResponsible);
+            Assert.Equal("تفاصيل", project.Description);
+            Assert.Equal(5, project.Duration);
+            Assert.Equal(" بعد 5 ايام", project.State);
+            Assert.Equal(Path.GetFileNameWithoutExtension(file), project.FileName);
+            Assert.Equal(File.ReadAllBytes(file), project.FileFile);
+            var note = Rows<TB_Notifications>().Single();
+            Assert.Equal("سعاد", note.Reciver);
+            Assert.Equal("Project", note.RelatedType);
+            Assert.Equal(project.Id, note.RelatedTaskId);
+
+            grid.CurrentCell = grid.Rows[0].Cells["اسم_المشروع"];
+            Find<Button>(page, "buttonEdit").PerformClick();
+            form = Application.OpenForms.OfType<AddProjectPageForm>().Single(f => !f.IsDisposed);
+            Assert.Equal("سعاد", form.txtUser.Text);
+            form.txtCheckBoxDone.Checked = true;
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
+            Assert.Equal("مكتمل في الوقت المحدد", Rows<TB_Projects>().Single().State);
+            Assert.Equal(2, Rows<TB_Notifications>().Count(n => n.RelatedType == "Project" && n.RelatedTaskId == project.Id));
+
+            await Until(() => grid.Rows.Count == 1);
+            grid.Rows[0].Selected = true;
+            Find<Button>(page, "buttonDelete").PerformClick();
+            await Until(() => Rows<TB_Projects>().Count == 0);
+            Assert.Equal(new[] { "عملية إضافة مشروع", "عملية تعديل مشروع", "عملية حذف مشروع" }, Rows<TB_SystemRecrods>().Select(r => r.Procedure));
+        });
+
+        [Fact]
+        public Task Overdue_project_edit_needs_late_reason() => Ui(async () =>
+        {
+            AddProject("متأخر", DateTime.Now.AddDays(-1));
+            var page = new ProjectsPageUserControl();
+            var grid = await Shown(page, 1);
+            grid.CurrentCell = grid.Rows[0].Cells["اسم_المشروع"];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+            var form = Application.OpenForms.OfType<AddProjectPageForm>().Single();
+            Assert.Same(page, form.page);
+            form.txtCheckBoxDoneAfterEndDate.Checked = true;
+            form.buttonSave.PerformClick();
+            await Until(() => Messages.Contains("يرجى تعبئة سبب التأخير"));
+            Assert.Equal("اليوم", Rows<TB_Projects>().Single().State);
+
+            form.txtReasonLate.Text = "نقص المواد";
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
+            var project = Rows<TB_Projects>().Single();
+            Assert.Equal("مكتمل بعد إنتهاء المدة", project.State);
+            Assert.Equal("نقص المواد", project.ReasonLate);
+        });
+
+        [Fact]
+        public Task Prints_project_fields_into_their_labels() => Ui(async () =>
+        {
+            AddProject("المبنى", DateTime.Now.AddDays(3));
+            var page = new ProjectsPageUserControl();
+            var grid = await Shown(page, 1);
+            grid.Rows[0].Selected = true;
+            string path = TempFile(".pdf");
+            AnswerFileDialog(path);
+            ClickAndIgnoreOpening(Find<Button>(page, "buttonPrint"));
+
+            string report = File.ReadAllText(path);
+            Assert.Contains("txtName: المبنى", report);
+            Assert.Contains("txtDetails: وصف المشروع", report);
+            Assert.Contains("txtAdmin: مدير النظام", report);
+            Assert.Contains("txtUser: سعاد", report);
+        });
+
+        [Fact]
+        public Task Exports_projects_to_xlsx() => Ui(async () =>
+        {
+            AddProject("المبنى", DateTime.Now.AddDays(3));
+            var page = new ProjectsPageUserControl();
+            await Shown(page, 1);
+            string path = TempFile(".xlsx");
+            AnswerFileDialog(path);
+            Find<Button>(page, "buttonExportToExcel").PerformClick();
+
+            using (var book = new XLWorkbook(path))
+            {
+                var sheet = book.Worksheet("Projects");
+                Assert.Equal("اسم المشروع", sheet.Cell(1, 2).GetString());
+                Assert.Equal("المبنى", sheet.Cell(2, 2).GetString());
+            }
+        });
+
+        [Fact]
+        public Task Empty_tables_load_without_error_and_edit_hides_loading() => Ui(async () =>
+        {
+            UserControl[] pages = { new TasksPageUserControl(), new ProjectsPageUserControl() };
+            foreach (var page in pages)
+            {
+                await Shown(page, 0);
+                Find<Button>(page, "buttonEdit").PerformClick();
+            }
+            Assert.Equal(new[] { "لم يتم اختيار صف صالح للتعديل.", "لم يتم اختيار صف صالح للتعديل." }, Messages);
+            Assert.DoesNotContain(Application.OpenForms.OfType<LoadingPageForm>(), f => f.Visible);
+        });
+    }
+}

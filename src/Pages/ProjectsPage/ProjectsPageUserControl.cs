@@ -36,6 +36,10 @@ namespace Cyvitec.Pages.ProjectsPage
         public ProjectsPageUserControl()
         {
             InitializeComponent();
+            // The grid makes its columns anew on every binding (the paging handler rebinds after
+            // each load) and when the page is placed on a window, so Id is hidden and the headers
+            // are set again each time.
+            dataGridView1.DataBindingComplete += (s, e) => { HideUnwantedColumns(); SetColumnHeadersAndFormatting(); };
             loadingPage = new LoadingPageForm();
 
             // For any role other than the manager value, add, edit and delete are disabled and

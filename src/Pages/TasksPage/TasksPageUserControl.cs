@@ -34,6 +34,10 @@ namespace Cyvitec.Pages.TasksPage
         public TasksPageUserControl()
         {
             InitializeComponent();
+            // The grid makes its columns anew on every binding (the paging handler rebinds after
+            // each load) and when the page is placed on a window, so Id is hidden and the headers
+            // are set again each time.
+            dataGridView1.DataBindingComplete += (s, e) => { HideUnwantedColumns(); SetColumnHeadersAndFormatting(); };
 
             loadingPage = new LoadingPageForm();
 

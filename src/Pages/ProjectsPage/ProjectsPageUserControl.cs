@@ -864,9 +864,10 @@ namespace Cyvitec.Pages.ProjectsPage
         }
 
         /// <summary>
-        /// Pages by position in the newest-first list. It skips index × page size rows, then shows
-        /// up to a page. Example: page size 20 and index 2 give offset 40, so rows 41 to 60 are
-        /// shown. An empty table shows an empty page.
+        /// Pages by position in the newest-first list. It takes the Id at offset index × page size,
+        /// then up to a page of rows with Id at or below it. Example: page size 20 and index 2 give
+        /// offset 40, so rows 41 to 60 are shown. This matches Skip(40).Take(20) only while the
+        /// list stays sorted by descending Id and Ids are unique.
         /// </summary>
         private async void txtNumberOfPages_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -896,13 +897,15 @@ namespace Cyvitec.Pages.ProjectsPage
                             ت_الإضافة = x.AddDate
                         }).ToListAsync();
 
+                    var idList = list.Select(x => x.Id).ToArray();
+
                     // The combo's index drives the offset, not the item text. The lone item 0 and
                     // item 1 both sit at index 0, and both show the first page.
                     var index = txtNumberOfPages.SelectedIndex;
                     var noOfItemIndex = index * Properties.Settings.Default.NoOfDataGridViewItems;
 
                     dataGridView1.DataSource = list
-                        .Skip(noOfItemIndex)
+                        .Where(x => x.Id <= idList[noOfItemIndex])
                         .Take(Properties.Settings.Default.NoOfDataGridViewItems)
                         .ToList();
 
@@ -930,11 +933,13 @@ namespace Cyvitec.Pages.ProjectsPage
                             ت_الإضافة = x.AddDate
                         }).ToListAsync();
 
+                    var idList = list.Select(x => x.Id).ToArray();
+
                     var index = txtNumberOfPages.SelectedIndex;
                     var noOfItemIndex = index * Properties.Settings.Default.NoOfDataGridViewItems;
 
                     dataGridView1.DataSource = list
-                        .Skip(noOfItemIndex)
+                        .Where(x => x.Id <= idList[noOfItemIndex])
                         .Take(Properties.Settings.Default.NoOfDataGridViewItems)
                         .ToList();
 

@@ -974,15 +974,18 @@ namespace Cyvitec.Pages.TasksPage
 
 
 
+                var idList = result.Select(x => x.Id).ToArray();
+
                 var index = txtNumberOfPages.SelectedIndex;
                 // The offset comes from SelectedIndex, not from the item's value. Items run 1..n,
                 // or hold a single 0, so index 0 is always the first page.
                 var noOfItemIndex = index * Properties.Settings.Default.NoOfDataGridViewItems;
 
-                // Skips to the page's first position and binds up to N rows. With N = 20 and page
-                // index 2, noOfItemIndex is 40, so the page starts at the 41st task. An empty
-                // table binds an empty page.
-                dataGridView1.DataSource = result.Skip(noOfItemIndex).Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
+                // Paging depends on the list being sorted by descending Id. It takes the Id at the
+                // page's first position and binds up to N rows whose Id is at or below it. With N
+                // = 20 and page index 2, noOfItemIndex is 40, so the page starts at the 41st task.
+                // An index past the end of idList throws, and the catch below handles it.
+                dataGridView1.DataSource = result.Where(x => x.Id <= idList[noOfItemIndex]).Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
 
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();

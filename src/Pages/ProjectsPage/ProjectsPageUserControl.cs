@@ -36,6 +36,10 @@ namespace Cyvitec.Pages.ProjectsPage
         public ProjectsPageUserControl()
         {
             InitializeComponent();
+            // The grid makes its columns anew on every binding (the paging handler rebinds after
+            // each load) and when the page is placed on a window, so Id is hidden and the headers
+            // are set again each time.
+            dataGridView1.DataBindingComplete += (s, e) => { HideUnwantedColumns(); SetColumnHeadersAndFormatting(); };
             loadingPage = new LoadingPageForm();
 
             // For any role other than the manager value, add, edit and delete are disabled and
@@ -372,6 +376,9 @@ namespace Cyvitec.Pages.ProjectsPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
                 if (loadingPage != null && !loadingPage.IsDisposed) loadingPage.Hide();
             }
         }
@@ -466,9 +473,9 @@ namespace Cyvitec.Pages.ProjectsPage
 
                     report.txtName.Text = selectedRow.Cells["اسم_المشروع"].Value != null ? selectedRow.Cells["اسم_المشروع"].Value.ToString() : string.Empty;
                     report.txtCode.Text = selectedRow.Cells["التسلسل"].Value != null ? selectedRow.Cells["التسلسل"].Value.ToString() : string.Empty;
-                    report.txtDetails.Text = selectedRow.Cells["مقدم_المشروع"].Value != null ? selectedRow.Cells["مقدم_المشروع"].Value.ToString() : string.Empty;
+                    report.txtDetails.Text = selectedRow.Cells["وصف_المشروع"].Value != null ? selectedRow.Cells["وصف_المشروع"].Value.ToString() : string.Empty;
                     report.txtUser.Text = selectedRow.Cells["المسؤول"].Value != null ? selectedRow.Cells["المسؤول"].Value.ToString() : string.Empty;
-                    report.txtAdmin.Text = selectedRow.Cells["وصف_المشروع"].Value != null ? selectedRow.Cells["وصف_المشروع"].Value.ToString() : string.Empty;
+                    report.txtAdmin.Text = selectedRow.Cells["مقدم_المشروع"].Value != null ? selectedRow.Cells["مقدم_المشروع"].Value.ToString() : string.Empty;
                     // Date cells use DateTime.ToString with the current culture. Only the report
                     // date has a fixed format.
                     report.txtStartDate.Text = selectedRow.Cells["تاريخ_البدء"].Value != null ? selectedRow.Cells["تاريخ_البدء"].Value.ToString() : string.Empty;
@@ -761,7 +768,8 @@ namespace Cyvitec.Pages.ProjectsPage
                 var addPage = new AddProjectPageForm
                 {
                     id = id,
-                    isAdd = false
+                    isAdd = false,
+                    page = this
                 };
 
                 addPage.txtProjectName.Text = tbAdd.Name;
@@ -826,6 +834,9 @@ namespace Cyvitec.Pages.ProjectsPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
                 if (loadingPage != null && !loadingPage.IsDisposed) loadingPage.Hide();
             }
         }

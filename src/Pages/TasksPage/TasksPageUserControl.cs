@@ -34,6 +34,10 @@ namespace Cyvitec.Pages.TasksPage
         public TasksPageUserControl()
         {
             InitializeComponent();
+            // The grid makes its columns anew on every binding (the paging handler rebinds after
+            // each load) and when the page is placed on a window, so Id is hidden and the headers
+            // are set again each time.
+            dataGridView1.DataBindingComplete += (s, e) => { HideUnwantedColumns(); SetColumnHeadersAndFormatting(); };
 
             loadingPage = new LoadingPageForm();
 
@@ -422,7 +426,9 @@ namespace Cyvitec.Pages.TasksPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المهمة:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+            }
+            finally
+            {
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -913,7 +919,9 @@ namespace Cyvitec.Pages.TasksPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المهمة:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+            }
+            finally
+            {
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }

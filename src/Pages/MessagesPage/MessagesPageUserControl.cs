@@ -419,10 +419,10 @@ namespace Cyvitec.Pages.MessagesPage
         private void buttonSender_Click(object sender, EventArgs e)
         {
             // Edit and Delete are enabled only in the outgoing view; the designer starts both
-            // disabled for the incoming view.
+            // disabled for the incoming view. Edit stays off under the constructor's trial lock.
             showOutgoing = true;
             buttonDelete.Enabled = true;
-            buttonEdit.Enabled = true;
+            buttonEdit.Enabled = !(Properties.Settings.Default.EndDate < DateTime.Now && Properties.Settings.Default.IsActive == false);
             buttonSender.BackColor = Color.LightBlue;
             buttonIncoming.BackColor = Color.White;
 
@@ -545,7 +545,8 @@ namespace Cyvitec.Pages.MessagesPage
 
                 AddMessagePageForm addPage = new AddMessagePageForm
                 {
-                    id = id
+                    id = id,
+                    page = this
                 };
 
                 addPage.txtTitle.Text = tbAdd.MessageTitle;

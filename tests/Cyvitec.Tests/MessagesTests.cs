@@ -1,6 +1,7 @@
 using Cyvitec.Pages.MessagesPage;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -143,8 +144,9 @@ namespace Cyvitec.Tests
         [Fact]
         public Task Expired_trial_keeps_edit_off_and_refuses_save() => Ui(async () =>
         {
-            DateTime endDate = Properties.Settings.Default.EndDate;
-            Properties.Settings.Default.EndDate = DateTime.Now.AddDays(-1);
+            var settings = (ApplicationSettingsBase)typeof(Main).Assembly.GetType("Cyvitec.Properties.Settings").GetProperty("Default").GetValue(null);
+            object endDate = settings["EndDate"];
+            settings["EndDate"] = DateTime.Now.AddDays(-1);
             try
             {
                 var page = await ShowPage();
@@ -161,7 +163,7 @@ namespace Cyvitec.Tests
             }
             finally
             {
-                Properties.Settings.Default.EndDate = endDate;
+                settings["EndDate"] = endDate;
             }
         });
 
@@ -174,6 +176,29 @@ namespace Cyvitec.Tests
             form.buttonSave.PerformClick();
             await Until(() => Messages.Any(x => x.StartsWith("يرجى ملئ جميع الحقول")));
             Assert.Empty(Rows<TB_Messages>());
+        });
+
+        [Fact]
+        public Task Empty_table_opens_without_error() => Ui(async () =>
+        {
+            var page = await ShowPage();
+            await Until(() => Field<ComboBox>(page, "txtNumberOfPages").SelectedIndex == 0);
+            await Task.Delay(500);
+            Assert.Empty(Messages);
+        });
+
+        [Fact]
+        public Task Double_click_view_saves_and_closes() => Ui(async () =>
+        {
+            AddMessage("عرض", "مدير النظام", "للكل");
+            var page = await ShowPage();
+            await Until(() => Titles(page).Contains("عرض"));
+            page.dataGridView1.CurrentCell = page.dataGridView1.Rows[0].Cells["عنوان_الرسالة"];
+            page.GetType().GetMethod("dataGridView1_CellDoubleClick", Any).Invoke(page, new object[] { null, null });
+            await Until(() => Application.OpenForms.OfType<AddMessagePageForm>().Any());
+            var form = Application.OpenForms.OfType<AddMessagePageForm>().Single();
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
         });
 
         [Fact]

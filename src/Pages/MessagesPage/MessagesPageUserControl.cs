@@ -623,8 +623,8 @@ namespace Cyvitec.Pages.MessagesPage
                 // Page N starts at the row in position N × page size, counting from 0. Example:
                 // with 20 per page, SelectedIndex 2 gives position 40, the 41st highest Id.
                 // Because rows are sorted by Id descending, taking rows with Id at or below that
-                // value and then the first 20 gives rows 41 to 60. With no rows, idList is empty,
-                // so the lookup throws and the catch shows the message.
+                // value and then the first 20 gives rows 41 to 60. With no rows, Where has nothing to
+                // test, so the empty idList is never read.
                 int noOfItemIndex = txtNumberOfPages.SelectedIndex * Properties.Settings.Default.NoOfDataGridViewItems;
                 dataGridView1.DataSource = allData
                     .Where(x => x.Id <= idList[noOfItemIndex])

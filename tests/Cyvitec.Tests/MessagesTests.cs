@@ -210,7 +210,6 @@ namespace Cyvitec.Tests
 
             LoginAs("sara");
             var main = new Main();
-            main.Show();
             await main.LoadNotificationsData();
             var tiles = Field<DevExpress.XtraGrid.Views.Tile.TileView>(main, "tileView1");
             tiles.FocusedRowHandle = 0;

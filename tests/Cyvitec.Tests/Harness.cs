@@ -42,9 +42,6 @@ namespace Cyvitec.Tests
             Directory.CreateDirectory(mailDir);
             smtp = new SmtpStub.SmtpServer(0, mailDir);
             smtp.Start();
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings["SmtpPort"] = smtp.Port.ToString();
 
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
@@ -55,7 +52,9 @@ namespace Cyvitec.Tests
                 closer.Tick += (s, e) => CloseMessageBoxes();
                 closer.Start();
                 ready.Set();
-                Application.Run();
+                // Main's FormClosed calls Application.Exit, which ends the loop; the next test
+                // needs it again.
+                while (true) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -78,13 +77,23 @@ namespace Cyvitec.Tests
             lock (Messages) Messages.Clear();
             Answer = DialogResult.Yes;
             LoginAs("admin");
+            // Set after the first use of EF, which reloads the app settings.
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+            settings["SmtpPort"] = smtp.Port.ToString();
         }
 
         public void Dispose()
         {
             Ui(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    // The pages are singletons that outlive Main in the program, so they are
+                    // taken out before Main is disposed with its children.
+                    (form as Main)?.panelContainer.Controls.Clear();
+                    form.Dispose();
+                }
                 return Task.CompletedTask;
             }).Wait();
         }

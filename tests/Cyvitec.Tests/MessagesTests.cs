@@ -93,6 +93,7 @@ namespace Cyvitec.Tests
             var page = await ShowPage();
             await Until(() => Titles(page).Contains("عطلة"));
             var main = new Main();
+            main.Show();
             await main.LoadNotificationsData();
             var shown = (List<TB_Notifications>)Field<DevExpress.XtraGrid.GridControl>(main, "gridControl1").DataSource;
             Assert.Contains(shown, x => x.Reciver == "تعميم" && x.RelatedType == "Message");
@@ -210,6 +211,7 @@ namespace Cyvitec.Tests
 
             LoginAs("sara");
             var main = new Main();
+            main.Show();
             await main.LoadNotificationsData();
             var tiles = Field<DevExpress.XtraGrid.Views.Tile.TileView>(main, "tileView1");
             tiles.FocusedRowHandle = 0;

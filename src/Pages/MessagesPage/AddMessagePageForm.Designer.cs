@@ -159,9 +159,9 @@ namespace Cyvitec.Pages.MessagesPage
             // buttonSearchUser
             // 
             this.buttonSearchUser.Font = new System.Drawing.Font("Segoe UI Semibold", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonSearchUser.Location = new System.Drawing.Point(392, 317);
+            this.buttonSearchUser.Location = new System.Drawing.Point(382, 315);
             this.buttonSearchUser.Name = "buttonSearchUser";
-            this.buttonSearchUser.Size = new System.Drawing.Size(40, 20);
+            this.buttonSearchUser.Size = new System.Drawing.Size(50, 26);
             this.buttonSearchUser.TabIndex = 26;
             this.buttonSearchUser.Text = "بحث";
             this.buttonSearchUser.TextAlign = System.Drawing.ContentAlignment.TopCenter;

@@ -24,6 +24,9 @@ namespace Cyvitec.Pages.UsersPage
         public UsersPageUserControl()
         {
             InitializeComponent();
+            // The grid rebuilds its columns when the page is placed in Main, so the setup runs
+            // after every binding.
+            dataGridView1.DataBindingComplete += (s, e) => { HideUnwantedColumns(); SetColumnHeadersAndFormatting(); };
             loadingPage = new LoadingPageForm();
             LoadDataAsync();
             db = new DBTMSChartiyEntities();
@@ -296,6 +299,12 @@ namespace Cyvitec.Pages.UsersPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            finally
+            {
+                // ✅ وكذلك عند الخروج المبكر
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
         }
         private Image ByteArrayToImage(byte[] byteArray)
         {
@@ -534,6 +543,12 @@ namespace Cyvitec.Pages.UsersPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            finally
+            {
+                // ✅ وكذلك عند الخروج المبكر
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
         }
 
         private async void txtSearch_TextChanged(object sender, EventArgs e)
@@ -713,6 +728,12 @@ namespace Cyvitec.Pages.UsersPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            finally
+            {
+                // ✅ وكذلك عند الخروج المبكر
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
+            }
         }
 
         private void buttonRefresh_Click(object sender, EventArgs e)
@@ -751,6 +772,8 @@ namespace Cyvitec.Pages.UsersPage
                 }).ToListAsync();
 
                 var idList = list.Select(x => x.Id).ToArray();
+                if (idList.Length == 0)
+                    return;
                 int noOfItemIndex = txtNumberOfPages.SelectedIndex * Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems;
 
                 dataGridView1.DataSource = list

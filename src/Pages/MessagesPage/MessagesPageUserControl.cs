@@ -419,10 +419,10 @@ namespace Cyvitec.Pages.MessagesPage
         private void buttonSender_Click(object sender, EventArgs e)
         {
             // Edit and Delete are enabled only in the outgoing view; the designer starts both
-            // disabled for the incoming view.
+            // disabled for the incoming view. Edit stays off under the constructor's trial lock.
             showOutgoing = true;
             buttonDelete.Enabled = true;
-            buttonEdit.Enabled = true;
+            buttonEdit.Enabled = !(Properties.Settings.Default.EndDate < DateTime.Now && Properties.Settings.Default.IsActive == false);
             buttonSender.BackColor = Color.LightBlue;
             buttonIncoming.BackColor = Color.White;
 
@@ -545,7 +545,8 @@ namespace Cyvitec.Pages.MessagesPage
 
                 AddMessagePageForm addPage = new AddMessagePageForm
                 {
-                    id = id
+                    id = id,
+                    page = this
                 };
 
                 addPage.txtTitle.Text = tbAdd.MessageTitle;
@@ -622,8 +623,8 @@ namespace Cyvitec.Pages.MessagesPage
                 // Page N starts at the row in position N × page size, counting from 0. Example:
                 // with 20 per page, SelectedIndex 2 gives position 40, the 41st highest Id.
                 // Because rows are sorted by Id descending, taking rows with Id at or below that
-                // value and then the first 20 gives rows 41 to 60. With no rows, idList is empty,
-                // so the lookup throws and the catch shows the message.
+                // value and then the first 20 gives rows 41 to 60. With no rows, Where has nothing to
+                // test, so the empty idList is never read.
                 int noOfItemIndex = txtNumberOfPages.SelectedIndex * Properties.Settings.Default.NoOfDataGridViewItems;
                 dataGridView1.DataSource = allData
                     .Where(x => x.Id <= idList[noOfItemIndex])

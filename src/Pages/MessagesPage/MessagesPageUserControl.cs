@@ -24,6 +24,9 @@ namespace Cyvitec.Pages.MessagesPage
         public MessagesPageUserControl()
         {
             InitializeComponent();
+            // The grid rebuilds its columns when the page is placed in Main, so the setup runs
+            // after every binding.
+            dataGridView1.DataBindingComplete += (s, e) => { HideUnwantedColumns(); SetColumnHeadersAndFormatting(); };
             loadingPage = new LoadingPageForm();
             if (LoginPageForm.role != "مدير")
             {

@@ -498,7 +498,9 @@ namespace Cyvitec.Pages.ProjectsPage
                         report.ExportToPdf(filePath);
 
                         // فتح الملف بعد الحفظ
-                        Process.Start(filePath);
+                        // Where no program is associated with the file (Mono on Linux), opening it fails
+                        // after it was written; the report stays saved.
+                        try { Process.Start(filePath); } catch (System.ComponentModel.Win32Exception) { }
 
                         MessageBox.Show("PDF تم تصدير التقرير بنجاح إلى", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -567,7 +569,7 @@ namespace Cyvitec.Pages.ProjectsPage
                         if (saveFileDialog.ShowDialog() == DialogResult.OK)
                         {
                             workbook.SaveAs(saveFileDialog.FileName);
-                            Process.Start(saveFileDialog.FileName);
+                            try { Process.Start(saveFileDialog.FileName); } catch (System.ComponentModel.Win32Exception) { }
                             MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }

@@ -555,7 +555,9 @@ namespace Cyvitec.Pages.TasksPage
                         report.ExportToPdf(reportPath);
 
                         // فتح الملف بعد إنشائه
-                        System.Diagnostics.Process.Start(reportPath);
+                        // Where no program is associated with the file (Mono on Linux), opening it fails
+                        // after it was written; the report stays saved.
+                        try { System.Diagnostics.Process.Start(reportPath); } catch (System.ComponentModel.Win32Exception) { }
 
                         MessageBox.Show("PDF تم تصدير التقرير بنجاح إلى", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -628,7 +630,7 @@ namespace Cyvitec.Pages.TasksPage
                             workbook.SaveAs(saveFileDialog.FileName);
 
                             // Launch reportPath
-                            Process.Start(saveFileDialog.FileName);
+                            try { Process.Start(saveFileDialog.FileName); } catch (System.ComponentModel.Win32Exception) { }
 
                             MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }

@@ -679,7 +679,9 @@ namespace Cyvitec.Pages.UsersPage
                             report.ExportToPdf(filePath);
 
                             // فتح الملف مباشرةً بعد الحفظ
-                            System.Diagnostics.Process.Start(filePath);
+                            // Where no program is associated with the file (Mono on Linux), opening it fails
+                            // after it was written; the report stays saved.
+                            try { System.Diagnostics.Process.Start(filePath); } catch (System.ComponentModel.Win32Exception) { }
                             MessageBox.Show("PDF تم تصدير التقرير بنجاح إلى", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
@@ -757,7 +759,7 @@ namespace Cyvitec.Pages.UsersPage
                             report.ExportToPdf(filePath);
 
                             // فتح الملف مباشرةً بعد الحفظ
-                            System.Diagnostics.Process.Start(filePath);
+                            try { System.Diagnostics.Process.Start(filePath); } catch (System.ComponentModel.Win32Exception) { }
                             MessageBox.Show("PDF تم تصدير التقرير بنجاح إلى", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
@@ -803,7 +805,7 @@ namespace Cyvitec.Pages.UsersPage
                             report.ExportToPdf(filePath);
 
                             // فتح الملف مباشرةً بعد الحفظ
-                            System.Diagnostics.Process.Start(filePath);
+                            try { System.Diagnostics.Process.Start(filePath); } catch (System.ComponentModel.Win32Exception) { }
                             MessageBox.Show("PDF تم تصدير التقرير بنجاح إلى", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
@@ -856,7 +858,7 @@ namespace Cyvitec.Pages.UsersPage
                             report.ExportToPdf(filePath);
 
                             // فتح الملف مباشرةً بعد الحفظ
-                            System.Diagnostics.Process.Start(filePath);
+                            try { System.Diagnostics.Process.Start(filePath); } catch (System.ComponentModel.Win32Exception) { }
                             MessageBox.Show("PDF تم تصدير التقرير بنجاح إلى", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
@@ -941,7 +943,7 @@ namespace Cyvitec.Pages.UsersPage
                                 // Opens the file with the program associated with .xlsx. An
                                 // exception here lands in the same catch as a failed save, after
                                 // the file has already been written.
-                                System.Diagnostics.Process.Start(saveFileDialog.FileName); //  فتح الملف مباشرة
+                                try { System.Diagnostics.Process.Start(saveFileDialog.FileName); } catch (System.ComponentModel.Win32Exception) { } //  فتح الملف مباشرة
 
                                 MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -998,7 +1000,7 @@ namespace Cyvitec.Pages.UsersPage
                             if (saveFileDialog.ShowDialog() == DialogResult.OK)
                             {
                                 workbook.SaveAs(saveFileDialog.FileName);
-                                System.Diagnostics.Process.Start(saveFileDialog.FileName); //  فتح الملف مباشرة
+                                try { System.Diagnostics.Process.Start(saveFileDialog.FileName); } catch (System.ComponentModel.Win32Exception) { } //  فتح الملف مباشرة
 
                                 MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -1055,7 +1057,7 @@ namespace Cyvitec.Pages.UsersPage
                             if (saveFileDialog.ShowDialog() == DialogResult.OK)
                             {
                                 workbook.SaveAs(saveFileDialog.FileName);
-                                System.Diagnostics.Process.Start(saveFileDialog.FileName); //  فتح الملف مباشرة
+                                try { System.Diagnostics.Process.Start(saveFileDialog.FileName); } catch (System.ComponentModel.Win32Exception) { } //  فتح الملف مباشرة
 
                                 MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -1111,7 +1113,7 @@ namespace Cyvitec.Pages.UsersPage
                             if (saveFileDialog.ShowDialog() == DialogResult.OK)
                             {
                                 workbook.SaveAs(saveFileDialog.FileName);
-                                System.Diagnostics.Process.Start(saveFileDialog.FileName); //  فتح الملف مباشرة
+                                try { System.Diagnostics.Process.Start(saveFileDialog.FileName); } catch (System.ComponentModel.Win32Exception) { } //  فتح الملف مباشرة
 
                                 MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -1170,7 +1172,7 @@ namespace Cyvitec.Pages.UsersPage
                             if (saveFileDialog.ShowDialog() == DialogResult.OK)
                             {
                                 workbook.SaveAs(saveFileDialog.FileName);
-                                System.Diagnostics.Process.Start(saveFileDialog.FileName); //  فتح الملف مباشرة
+                                try { System.Diagnostics.Process.Start(saveFileDialog.FileName); } catch (System.ComponentModel.Win32Exception) { } //  فتح الملف مباشرة
 
                                 MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }

@@ -426,7 +426,7 @@ namespace Cyvitec.Pages.UsersPage
                         if (saveFile.ShowDialog() == DialogResult.OK)
                         {
                             workbook.SaveAs(saveFile.FileName);
-                            Process.Start(saveFile.FileName); // ✅ فتح الملف بعد الحفظ مباشرة
+                            try { Process.Start(saveFile.FileName); } catch (System.ComponentModel.Win32Exception) { } // ✅ فتح الملف بعد الحفظ مباشرة
                             MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }

@@ -176,6 +176,26 @@ namespace Cyvitec.Tests
             return Directory.GetFiles(mailDir, "*.eml").OrderBy(x => x).Select(x => MimeMessage.Load(x)).ToList();
         }
 
+        /// <summary>Answers the next file dialog (Mono's own) with this path, as a user typing it
+        /// and pressing its open/save button.</summary>
+        protected static void AnswerFileDialog(string path)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var dialog = (FileDialog)form.GetType().GetField("owner", flags).GetValue(form);
+                // A fresh profile starts the dialog in a virtual folder, so the folder is set too.
+                typeof(FileDialog).GetMethod("SetFileAndDirectory", flags).Invoke(dialog, new object[] { path });
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
+        }
+
         static void CloseMessageBoxes()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())

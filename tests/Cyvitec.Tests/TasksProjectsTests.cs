@@ -31,24 +31,6 @@ namespace Cyvitec.Tests
             return grid;
         }
 
-        /// <summary>Answers the next file dialog with this path, as a user typing it and pressing
-        /// the open/save button.</summary>
-        static void AnswerFileDialog(string path)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                var owner = (FileDialog)typeof(CommonDialog).GetNestedType("DialogForm", flags | BindingFlags.NonPublic).GetField("owner", flags).GetValue(dialog);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(owner, new object[] { null, EventArgs.Empty });
-            };
-            timer.Start();
-        }
-
         /// <summary>Clicks a button whose handler opens the written file afterwards. Mono here has
         /// no program to open it with, so that last step may throw.</summary>
         static void ClickAndIgnoreOpening(Button button)

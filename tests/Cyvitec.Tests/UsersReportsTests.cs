@@ -39,21 +39,11 @@ namespace Cyvitec.Tests
             catch (System.ComponentModel.Win32Exception) { }
         }
 
-        /// <summary>Answers the next file dialog (Mono's own) with the path.</summary>
-        static string AnswerFileDialog(string name)
+        /// <summary>Answers the next file dialog with that name in the test folder.</summary>
+        static new string AnswerFileDialog(string name)
         {
             string path = Path.Combine(dir, name);
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                object dialog = Field(form, "owner");
-                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
-                ((Button)Field(dialog, "openSaveButton")).PerformClick();
-            };
-            timer.Start();
+            AppTest.AnswerFileDialog(path);
             return path;
         }
 

@@ -176,6 +176,23 @@ namespace Cyvitec.Tests
             return Directory.GetFiles(mailDir, "*.eml").OrderBy(x => x).Select(x => MimeMessage.Load(x)).ToList();
         }
 
+        /// <summary>Shows the page in a window, as Main hosts it, so its grid binds.</summary>
+        protected static T Host<T>(T page) where T : Control
+        {
+            var form = new Form { Width = 1300, Height = 800 };
+            page.Dock = DockStyle.Fill;
+            form.Controls.Add(page);
+            form.Show();
+            return page;
+        }
+
+        protected static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        /// <summary>Runs a private event handler, as its control would.</summary>
+        protected static void Call(object owner, string handler) =>
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+
         /// <summary>Answers the next file dialog (Mono's own) with this path, as a user typing it
         /// and pressing its open/save button.</summary>
         protected static void AnswerFileDialog(string path)

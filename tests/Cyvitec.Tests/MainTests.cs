@@ -12,12 +12,6 @@ namespace Cyvitec.Tests
 {
     public class MainTests : AppTest
     {
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
-        static void Call(object owner, string handler) =>
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
-
         static int Notify(string reciver, bool read, string type = null, int? related = null) =>
             Insert(new TB_Notifications { Message = "إشعار " + reciver, Sender = "x", Reciver = reciver, IsRead = read, AddedDate = DateTime.Now, RelatedType = type, RelatedTaskId = related });
 

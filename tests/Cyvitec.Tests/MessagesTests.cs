@@ -14,8 +14,6 @@ namespace Cyvitec.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
         static void Click(object o, string button) => Field<Button>(o, button).PerformClick();
 
         static void AddUser(string username, string fullname) =>
@@ -30,10 +28,7 @@ namespace Cyvitec.Tests
         // The page in a shown window, as Main hosts it, after its first load.
         static async Task<MessagesPageUserControl> ShowPage()
         {
-            var page = new MessagesPageUserControl();
-            var host = new Form { Width = 1200, Height = 700 };
-            host.Controls.Add(page);
-            host.Show();
+            var page = Host(new MessagesPageUserControl());
             await Until(() => page.dataGridView1.DataSource != null);
             return page;
         }

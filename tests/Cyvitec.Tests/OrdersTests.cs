@@ -15,16 +15,6 @@ namespace Cyvitec.Tests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
-        static T Shown<T>(T page) where T : Control
-        {
-            var host = new Form { Width = 1100, Height = 600 };
-            host.Controls.Add(page);
-            host.Show();
-            return page;
-        }
-
         static int[] Ids(DataGridView grid) =>
             grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["Id"].Value)).ToArray();
 
@@ -39,7 +29,7 @@ namespace Cyvitec.Tests
         [Fact]
         public Task Adds_a_template_through_the_page() => Ui(async () =>
         {
-            var page = Shown(new OrdersRolePageUserControl());
+            var page = Host(new OrdersRolePageUserControl());
             Field<Button>(page, "buttonAdd").PerformClick();
             var form = OpenedForm();
             Assert.Equal(0, form.id);
@@ -60,7 +50,7 @@ namespace Cyvitec.Tests
         {
             Insert(new TB_Roles { RoleName = "أول", RoleDetails = "a", AddDate = DateTime.Today });
             int id = Insert(new TB_Roles { RoleName = "قديم", RoleDetails = "b", AddDate = DateTime.Today });
-            var page = Shown(new OrdersRolePageUserControl());
+            var page = Host(new OrdersRolePageUserControl());
             await page.LoadDataAsync();
             var row = page.dataGridView1.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == id);
             page.dataGridView1.CurrentCell = row.Cells["اسم_النموذج"];
@@ -110,7 +100,7 @@ namespace Cyvitec.Tests
             int received = Insert(new TB_Orders { OrderTitle = "2", SenderUsername = "ب", ReciverUsername = "موظف أ" });
             int other = Insert(new TB_Orders { OrderTitle = "3", SenderUsername = "ب", ReciverUsername = "ج" });
             LoginAs("a");
-            var page = Shown(new OrdersPageUserControl());
+            var page = Host(new OrdersPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new[] { received, sent }, Ids(page.dataGridView1));
 
@@ -127,7 +117,7 @@ namespace Cyvitec.Tests
             int place = Insert(new TB_OrderOutputExchange { ApplicantProviderName = "ب", ApplicantPlaceName = "موظف أ" });
             Insert(new TB_OrderOutputExchange { ApplicantProviderName = "ب", ApplicantPlaceName = "ج" });
             LoginAs("a");
-            var page = Shown(new OrdersOutputPageUserControl());
+            var page = Host(new OrdersOutputPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new[] { place, provider }, Ids(page.dataGridView1));
         });

@@ -17,15 +17,6 @@ namespace Cyvitec.Tests
 {
     public class RemainingPagesTests : AppTest
     {
-        // Pages are shown in a window, as Main shows them, so the grid binds.
-        static T Shown<T>(T page) where T : Control
-        {
-            var form = new Form { Width = 1100, Height = 600 };
-            form.Controls.Add(page);
-            form.Show();
-            return page;
-        }
-
         static object[] Column(DataGridView grid, string name)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[name].Value).ToArray();
@@ -40,7 +31,7 @@ namespace Cyvitec.Tests
         public Task Sections_lists_newest_first() => Ui(async () =>
         {
             Insert(new TB_Sections { SectionName = "قسم جديد", SectionDetails = "تفاصيل", AddDate = DateTime.Now });
-            var page = Shown(new SectionsPageUserControl());
+            var page = Host(new SectionsPageUserControl());
             await page.LoadDataAsync();
 
             var grid = page.dataGridView1;
@@ -55,14 +46,14 @@ namespace Cyvitec.Tests
         {
             Insert(new TB_Custody { EmployeeNmae = "مدير النظام", JobName = "مدير", CustodyName1 = "حاسوب", Qty1 = 1, State1 = "جيد", CustodyName3 = "هاتف", Qty3 = 2, State3 = "جديد" });
             Insert(new TB_Custody { EmployeeNmae = "موظف", JobName = "محاسب", CustodyName1 = "مكتب", Qty1 = 1, State1 = "جيد" });
-            var page = Shown(new CustodyPageUserControl());
+            var page = Host(new CustodyPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new object[] { "موظف", "مدير النظام" }, Column(page.dataGridView1, "الموظف"));
             Assert.Equal("حاسوب - 1 - جيد، هاتف - 2 - جديد", page.dataGridView1.Rows[1].Cells["العهد"].Value);
 
             AddEmployee();
             LoginAs("emp");
-            page = Shown(new CustodyPageUserControl());
+            page = Host(new CustodyPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new object[] { "موظف" }, Column(page.dataGridView1, "الموظف"));
         });
@@ -72,13 +63,13 @@ namespace Cyvitec.Tests
         {
             Insert(new TB_MonthlyReports { Title = "تقرير الموظف", SenderUsername = "موظف", AddDate = DateTime.Now });
             Insert(new TB_MonthlyReports { Title = "تقرير آخر", SenderUsername = "غيره", AddDate = DateTime.Now });
-            var page = Shown(new MonthlyReportPageUserControl());
+            var page = Host(new MonthlyReportPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new object[] { "تقرير آخر", "تقرير الموظف" }, Column(page.dataGridView1, "العنوان"));
 
             AddEmployee();
             LoginAs("emp");
-            page = Shown(new MonthlyReportPageUserControl());
+            page = Host(new MonthlyReportPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new object[] { "تقرير الموظف" }, Column(page.dataGridView1, "العنوان"));
         });
@@ -86,7 +77,7 @@ namespace Cyvitec.Tests
         [Fact]
         public Task Task_saved_in_tasks_page_shows_in_system_record() => Ui(async () =>
         {
-            var tasks = Shown(new TasksPageUserControl());
+            var tasks = Host(new TasksPageUserControl());
             ((Button)typeof(TasksPageUserControl).GetField("buttonAdd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tasks)).PerformClick();
             await Until(() => Application.OpenForms.OfType<AddTaskPageForm>().Any());
             var form = Application.OpenForms.OfType<AddTaskPageForm>().Single();
@@ -94,7 +85,7 @@ namespace Cyvitec.Tests
             form.buttonSave.PerformClick();
             await Until(() => form.IsDisposed);
 
-            var page = Shown(new SystemRecordPageUserControl());
+            var page = Host(new SystemRecordPageUserControl());
             await page.LoadDataAsync();
             Assert.Equal(new object[] { "عملية إضافة مهمة" }, Column(page.dataGridView1, "الإجراء"));
             Assert.Contains("مهمة السجل", (string)page.dataGridView1.Rows[0].Cells["التفاصيل"].Value);
@@ -103,7 +94,7 @@ namespace Cyvitec.Tests
         [Fact]
         public Task Settings_saves_the_row_and_home_shows_it() => Ui(async () =>
         {
-            var home = Shown(new HomePageUserControl());
+            var home = Host(new HomePageUserControl());
             await home.LoadDataAsync();
             Assert.Equal("", home.lblCompanyName.Text);
 

@@ -20,10 +20,7 @@ namespace Cyvitec.Tests
         /// and the paging handler that the load sets off has rebound it.</summary>
         static async Task<DataGridView> Shown(UserControl page, int rows)
         {
-            var host = new Form { Width = 1300, Height = 800 };
-            page.Dock = DockStyle.Fill;
-            host.Controls.Add(page);
-            host.Show();
+            Host(page);
             var grid = Find<DataGridView>(page, "dataGridView1");
             await Until(() => grid.Rows.Count == rows);
             await Task.Delay(300);

@@ -22,16 +22,6 @@ namespace Cyvitec.Tests
 
         static T Get<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
 
-        static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            return null;
-        }
-
         /// <summary>Clicks; opening the written file has no handler on this machine, which is not what is tested.</summary>
         static void Click(Control parent, string button)
         {
@@ -45,15 +35,6 @@ namespace Cyvitec.Tests
             string path = Path.Combine(dir, name);
             AppTest.AnswerFileDialog(path);
             return path;
-        }
-
-        static T Host<T>(T page) where T : Control
-        {
-            var form = new Form { Size = new Size(1200, 800) };
-            page.Dock = DockStyle.Fill;
-            form.Controls.Add(page);
-            form.Show();
-            return page;
         }
 
         static void Select(DataGridView grid, int id)
@@ -228,7 +209,7 @@ namespace Cyvitec.Tests
             await Until(() => Messages.Count > 0);
             await Task.Delay(300);
             Assert.Equal(new[] { "لم يتم اختيار صف صالح للتعديل." }, Messages);
-            Assert.False(((LoadingPageForm)Field(page, "loadingPage")).Visible);
+            Assert.False(Field<LoadingPageForm>(page, "loadingPage").Visible);
         });
 
         // The admin's rows in every view; the task is shared with another assignee.

@@ -26,15 +26,9 @@ namespace Cyvitec.Tests
             StateFromManager = "تم الإرسال", StateFromSectionManager = "تم الإرسال"
         });
 
-        static void Call(object target, string handler) =>
-            target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
-
         static async Task<VacationsPageUserControl> OpenPage()
         {
-            var page = new VacationsPageUserControl { Dock = DockStyle.Fill };
-            var host = new Form { Size = new System.Drawing.Size(1100, 600) };
-            host.Controls.Add(page);
-            host.Show();
+            var page = Host(new VacationsPageUserControl());
             await page.LoadDataAsync();
             return page;
         }

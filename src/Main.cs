@@ -389,8 +389,9 @@ namespace Cyvitec
                 else if (filter == "المقروءة فقط")
                     notifications = notifications.Where(x => x.IsRead == true);
 
-                // Ordered by AddedDate here, but by Id in LoadNotificationsData.
-                var result = await notifications.OrderByDescending(x => x.AddedDate).ToListAsync();
+                // AddedDate holds no time of day, so one day's rows are ordered by Id, as in
+                // LoadNotificationsData, and a reload keeps each tile in place.
+                var result = await notifications.OrderByDescending(x => x.AddedDate).ThenByDescending(x => x.Id).ToListAsync();
                 gridControl1.DataSource = result;
             }
         }

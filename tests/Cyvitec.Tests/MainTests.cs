@@ -97,6 +97,32 @@ namespace Cyvitec.Tests
         });
 
         [Fact]
+        public Task Double_click_on_an_unread_tile_opens_that_notification() => Ui(async () =>
+        {
+            int[] tasks = new[] { 1, 2 }.Select(code => Insert(new TB_Tasks { TaskName = "مهمة " + code, Code = code.ToString(), TaskUser = "مدير النظام", TaskAdmin = "مدير النظام", AddDate = DateTime.Now, TaskStart = DateTime.Now, TaskEnd = DateTime.Now.AddDays(1) })).ToArray();
+            // The program writes AddedDate without a time of day.
+            foreach (int task in tasks)
+                Insert(new TB_Notifications { Message = "إشعار", Reciver = "مدير النظام", IsRead = false, AddedDate = DateTime.Today, RelatedType = "Task", RelatedTaskId = task });
+            var main = await OpenMain(2);
+            await Task.Delay(500);
+            // The list as shown after login.
+            await (Task)typeof(Main).GetMethod("LoadFilteredNotifications", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            var view = Field<TileView>(main, "tileView1");
+            int tile = Enumerable.Range(0, 2).Single(h => (int)view.GetRowCellValue(h, "RelatedTaskId") == tasks[0]);
+
+            // The first click marks the tile read and reloads the list; the second lands on the same place.
+            view.FocusedRowHandle = tile;
+            Call(main, "gridControl1_Click");
+            await Until(() => view.FocusedRowHandle != tile);
+            view.FocusedRowHandle = tile;
+            Call(main, "tileView1_DoubleClick");
+
+            var grid = TasksPageUserControl.Instance().dataGridView1;
+            await Until(() => grid.SelectedRows.Count == 1);
+            Assert.Equal(tasks[0], (int)grid.SelectedRows[0].Cells["Id"].Value);
+        });
+
+        [Fact]
         public Task Every_page_button_switches_the_page_and_its_title() => Ui(async () =>
         {
             var main = await OpenMain(0);

@@ -91,6 +91,17 @@ namespace Cyvitec.Tests
         });
 
         [Fact]
+        public Task New_task_counts_a_week_picked_in_the_end_picker_as_seven_days() => Ui(() =>
+        {
+            var form = new AddTaskPageForm { id = 0, isAdd = true, page = new TasksPageUserControl() };
+            form.Show();
+            // Picking a date keeps the picker's own time of day.
+            form.txtEndDate.Value = form.txtEndDate.Value.AddDays(7);
+            Assert.Equal(new[] { "7", " بعد 7 ايام" }, new[] { form.txtDuration.Text, form.txtState.Text });
+            return Task.CompletedTask;
+        });
+
+        [Fact]
         public Task Assignee_marks_task_done_and_admin_is_notified() => Ui(async () =>
         {
             AddUser("سعاد", "suad");

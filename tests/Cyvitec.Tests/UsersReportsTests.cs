@@ -297,6 +297,19 @@ namespace Cyvitec.Tests
         });
 
         [Fact]
+        public Task Report_keeps_its_view_while_the_self_report_page_is_shown() => Ui(async () =>
+        {
+            UserReportForm form = OpenReport();
+            await ShowView(form, "buttonProjects", "اسم_المشروع", "مشروع");
+            var self = Host(new SelfReportUserControl());
+            await Until(() => self.reportForm.dataGridView1.Columns.Contains("اسم_المهمة"));
+            string path = AnswerFileDialog("two-reports.xlsx");
+            Click(form, "buttonExportToExcel");
+            using (var workbook = new XLWorkbook(path))
+                Assert.Contains(workbook.Worksheets.First().CellsUsed(), c => c.GetString() == "مشروع");
+        });
+
+        [Fact]
         public Task Both_vacation_states_take_the_colour_of_the_state() => Ui(async () =>
         {
             Insert(new TB_Vacations { Name = Admin, StateFromManager = "مرفوضة", StateFromSectionManager = "مرفوضة" });

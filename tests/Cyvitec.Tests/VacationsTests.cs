@@ -77,16 +77,18 @@ namespace Cyvitec.Tests
         });
 
         [Fact]
-        public Task Zero_duration_is_refused() => Ui(async () =>
+        public Task Zero_and_negative_durations_are_refused() => Ui(async () =>
         {
             AddUsers();
             LoginAs("ali");
             var form = await OpenForm(await OpenPage(), "buttonAdd_Click");
-            form.txtEndDate.Value = form.txtStartDate.Value.AddDays(-1);
-            Assert.Equal("0", form.txtDuration.Text);
-            form.buttonSave.PerformClick();
-
-            await Until(() => Messages.Contains("يرجى اختيار تاريخ صحيح اولا"));
+            foreach (var (days, duration) in new[] { (-1, "0"), (-2, "-1") })
+            {
+                form.txtEndDate.Value = form.txtStartDate.Value.AddDays(days);
+                Assert.Equal(duration, form.txtDuration.Text);
+                form.buttonSave.PerformClick();
+                await Until(() => Messages.Count(x => x == "يرجى اختيار تاريخ صحيح اولا") == -days);
+            }
             Assert.Empty(Rows<TB_Vacations>());
         });
 
@@ -127,6 +129,22 @@ namespace Cyvitec.Tests
             var vacation = Rows<TB_Vacations>().Single();
             Assert.Equal("تم الإرسال", vacation.StateFromManager);
             Assert.Equal("ضغط العمل", vacation.ReasonSectionManager);
+        });
+
+        [Fact]
+        public Task Section_manager_postpones_and_employee_is_mailed_that_state() => Ui(async () =>
+        {
+            AddUsers();
+            Request("علي", "سعيد");
+            LoginAs("said");
+            var form = await Review();
+            form.buttonLater.Checked = true;
+            form.buttonSave.PerformClick();
+
+            await Until(() => Mails().Count == 1);
+            Assert.Equal("مؤجلة", Rows<TB_Vacations>().Single().StateFromSectionManager);
+            Assert.Contains("الحالة الجديدة:</strong> مؤجلة", Mails()[0].HtmlBody);
+            Assert.EndsWith("من تم الإرسال إلى مؤجلة.", Rows<TB_SystemRecrods>().Single().Details);
         });
 
         [Fact]

@@ -11,5 +11,10 @@ namespace Cyvitec.Pages.LoadingPage
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// Shown without taking the focus, so a search box keeps the keystrokes typed while it shows.
+        /// </summary>
+        protected override bool ShowWithoutActivation => true;
     }
 }

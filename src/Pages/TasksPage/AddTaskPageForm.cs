@@ -1002,8 +1002,8 @@ namespace Cyvitec.Pages.TasksPage
             this.buttonSelectFiles = new Button();
             this.txtCheckBoxDoneAfterEndDate = new CheckBox();
             this.txtCheckBoxDone = new CheckBox();
-            this.txtEndDate = new DateTimePicker();
             this.txtStartDate = new DateTimePicker();
+            this.txtEndDate = new DateTimePicker();
             this.label14 = new Label();
             this.label13 = new Label();
             this.label11 = new Label();

@@ -17,15 +17,15 @@ namespace Cyvitec.Pages.UsersPage
     {
         /// <summary>
         /// Exactly one of these flags names the active view. Print, export, refresh and both grid
-        /// paint handlers branch on them, so every click handler must clear all the others. They
-        /// are static, so every instance of the form shares them.
+        /// paint handlers branch on them, so every click handler must clear all the others. Each
+        /// form has its own, so two open reports keep their own views.
         /// </summary>
-        public static bool Tasks = true;
-        public static bool Projects = false;
-        public static bool Vacation = false;
-        public static bool Orders = false;
-        public static bool Users = false;
-        public static bool OrderOutput = false;
+        public bool Tasks = true;
+        public bool Projects = false;
+        public bool Vacation = false;
+        public bool Orders = false;
+        public bool Users = false;
+        public bool OrderOutput = false;
         DBTMSChartiyEntities db;
         LoadingPage.LoadingPageForm loadingPage;
 
@@ -35,8 +35,7 @@ namespace Cyvitec.Pages.UsersPage
             InitializeComponent();
 
             loadingPage = new LoadingPage.LoadingPageForm();
-            // Reset here because the static values carry over from any earlier instance, so a new
-            // form always starts on tasks.
+            // A new form always starts on tasks.
             Tasks = true;
             Projects = false;
             Vacation = false;

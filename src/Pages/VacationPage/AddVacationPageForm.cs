@@ -85,9 +85,9 @@ namespace Cyvitec.Pages.VacationPage
                     {
                         if (id == 0)
                         {
-                            // DateCalculation writes "0" only when the end date is exactly one day
-                            // before the start date (-1 + 1). A non-zero value passes this check.
-                            if (txtDuration.Text != "0")
+                            // DateCalculation writes 0 or less when the end date is before the
+                            // start date.
+                            if (int.TryParse(txtDuration.Text, out int days) && days >= 1)
                             {
                                 await AddDataAsync();
                                 // In this branch the form closes before the list reload below. In
@@ -101,7 +101,7 @@ namespace Cyvitec.Pages.VacationPage
                         }
                         else
                         {
-                            if (txtDuration.Text != "0")
+                            if (int.TryParse(txtDuration.Text, out int days) && days >= 1)
                             {
                                 await EditDataAsync();
                                 this.Close(); // أغلق الصفحة بعد انتهاء المهمة
@@ -319,8 +319,9 @@ namespace Cyvitec.Pages.VacationPage
                 }
 
                 // The old state is captured before the assignments below, because the log text
-                // reports "from" and "to".
-                string oldVacationState = tbAdd.StateFromManager; // حفظ الحالة القديمة قبل تغييرها
+                // reports "from" and "to". A section manager decides StateFromSectionManager.
+                bool sectionManager = LoginPageForm.role == "مدير قسم";
+                string oldVacationState = sectionManager ? tbAdd.StateFromSectionManager : tbAdd.StateFromManager; // حفظ الحالة القديمة قبل تغييرها
 
                 // تحديث بيانات الطلب
                 tbAdd.Name = txtName.Text;
@@ -345,6 +346,7 @@ namespace Cyvitec.Pages.VacationPage
 
                 if (buttonIgnore.Checked && LoginPageForm.role == "مدير") tbAdd.StateFromManager = "مرفوضة";
                 if (buttonIgnore.Checked && LoginPageForm.role == "مدير قسم") tbAdd.StateFromSectionManager = "مرفوضة";
+                string newVacationState = sectionManager ? tbAdd.StateFromSectionManager : tbAdd.StateFromManager;
 
 
 
@@ -360,7 +362,7 @@ namespace Cyvitec.Pages.VacationPage
                     Procedure = "عملية تعديل إجازة",
                     TaskType = "إجازة",
                     AddedDate = DateTime.Now.Date,
-                    Details = $"{LoginPageForm.username} قام بتعديل إجازة الموظف: {tbAdd.Name} من {oldVacationState} إلى {tbAdd.StateFromManager}."
+                    Details = $"{LoginPageForm.username} قام بتعديل إجازة الموظف: {tbAdd.Name} من {oldVacationState} إلى {newVacationState}."
                 };
                 db.Entry(tbSystemRecords).State = EntityState.Added;
 
@@ -370,7 +372,7 @@ namespace Cyvitec.Pages.VacationPage
                     Section = LoginPageForm.section,
                     ActionType = "إجراء",
                     TaskType = "إجازة",
-                    Details = $"{LoginPageForm.username} قام بتعديل إجازة الموظف: {tbAdd.Name} من {oldVacationState} إلى {tbAdd.StateFromManager}.",
+                    Details = $"{LoginPageForm.username} قام بتعديل إجازة الموظف: {tbAdd.Name} من {oldVacationState} إلى {newVacationState}.",
                     AddedDate = DateTime.Now.Date
                 };
                 db.TB_UserActions.Add(userActions);
@@ -380,7 +382,7 @@ namespace Cyvitec.Pages.VacationPage
                 await db.SaveChangesAsync(); // حفظ التحديثات في قاعدة البيانات
 
                 // 4. **إرسال إيميل إشعاري للموظف**
-                await SendCompletionNotification(tbAdd, tbAdd.StateFromManager);
+                await SendCompletionNotification(tbAdd, newVacationState);
 
                 MessageBox.Show("تم إضافة طلب إجازة جديد بنجاح وتم تحديث رصيد الإجازات", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ClearData();

@@ -31,6 +31,7 @@ namespace Cyvitec.Pages.LoadingPage
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(220, 80);
             this.Controls.Add(this.label1);
+            this.Enabled = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "LoadingPageForm";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;

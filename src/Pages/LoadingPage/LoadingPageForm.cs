@@ -14,6 +14,8 @@ namespace Cyvitec.Pages.LoadingPage
 
         /// <summary>
         /// Shown without taking the focus, so a search box keeps the keystrokes typed while it shows.
+        /// Mono focuses every form it shows whatever this says, so the form is also disabled: a
+        /// disabled form cannot take the focus.
         /// </summary>
         protected override bool ShowWithoutActivation => true;
     }

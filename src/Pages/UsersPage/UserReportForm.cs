@@ -35,13 +35,6 @@ namespace Cyvitec.Pages.UsersPage
             InitializeComponent();
 
             loadingPage = new LoadingPage.LoadingPageForm();
-            // A new form always starts on tasks.
-            Tasks = true;
-            Projects = false;
-            Vacation = false;
-            Orders = false;
-            Users = false;
-            OrderOutput = false;
 
             buttonTasks.BackColor = Color.LightBlue;
             buttonProjects.BackColor = Color.White;

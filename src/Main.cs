@@ -183,20 +183,14 @@ namespace Cyvitec
             {
                 using (DBTMSChartiyEntities db = new DBTMSChartiyEntities())
                 {
-                    List<TB_Notifications> data = await db.TB_Notifications
-                        .OrderByDescending(x => x.Id)
-                        .Where(x => x.Reciver == LoginPageForm.username || x.Reciver == "تعميم")
-                        .ToListAsync();
-
-                    // This list ignores cmbFilter and is ordered by Id. Each later call replaces a
-                    // filtered view with this one, whether it comes from the 30-second timer or
-                    // from a mark or delete.
-                    gridControl1.DataSource = data;
-                    // The badge counts the user's own unread rows plus every "تعميم" row, whatever
-                    // its IsRead. Example: 2 own unread rows and 3 broadcasts, one of them read,
-                    // show 5.
+                    // The list keeps the filter chosen in cmbFilter, whether this call comes from
+                    // the 30-second timer or from a mark or delete.
+                    await LoadFilteredNotifications();
+                    // The badge counts the unread rows of the user and of "تعميم", the rows that
+                    // "غير المقروءة فقط" lists. Example: 2 own unread rows and 3 broadcasts, one of
+                    // them read, show 4.
                     List<int> idNumber = await db.TB_Notifications
-                     .Where(x => (x.Reciver == LoginPageForm.username && x.IsRead == false) || x.Reciver == "تعميم")
+                     .Where(x => (x.Reciver == LoginPageForm.username || x.Reciver == "تعميم") && x.IsRead == false)
                      .Select(x => x.Id).ToListAsync();
 
                     // The format is set after every bind. "hh" is a 12-hour value and "tt" the
@@ -345,9 +339,9 @@ namespace Cyvitec
                 {
                     using (DBTMSChartiyEntities db = new DBTMSChartiyEntities())
                     {
-                        // The row bound to the grid came from a context that LoadNotificationsData
-                        // has already disposed. It is fetched again here because changing the
-                        // bound object alone would not be saved.
+                        // The row bound to the grid came from a context that
+                        // LoadFilteredNotifications has already disposed. It is fetched again here
+                        // because changing the bound object alone would not be saved.
                         var notification = db.TB_Notifications.FirstOrDefault(n => n.Id == selectedRow.Id);
                         if (notification != null)
                         {
@@ -371,7 +365,14 @@ namespace Cyvitec
         }
         private async void cmbFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            await LoadFilteredNotifications();
+            try
+            {
+                await LoadFilteredNotifications();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("حدث خطأ أثناء تحميل الإشعارات: " + ex.Message);
+            }
         }
         private async Task LoadFilteredNotifications()
         {
@@ -389,8 +390,8 @@ namespace Cyvitec
                 else if (filter == "المقروءة فقط")
                     notifications = notifications.Where(x => x.IsRead == true);
 
-                // AddedDate holds no time of day, so one day's rows are ordered by Id, as in
-                // LoadNotificationsData, and a reload keeps each tile in place.
+                // AddedDate holds no time of day, so one day's rows are ordered by Id, and a
+                // reload keeps each tile in place.
                 var result = await notifications.OrderByDescending(x => x.AddedDate).ThenByDescending(x => x.Id).ToListAsync();
                 gridControl1.DataSource = result;
             }
@@ -552,7 +553,9 @@ namespace Cyvitec
                 {
                     using (var db = new DBTMSChartiyEntities())
                     {
-                        var notification = await db.TB_Notifications.FirstOrDefaultAsync(x => x.Id == id);
+                        // A "تعميم" row is shared by every user, so only the user's own rows are
+                        // deleted.
+                        var notification = await db.TB_Notifications.FirstOrDefaultAsync(x => x.Id == id && x.Reciver == LoginPageForm.username);
                         if (notification != null)
                         {
                             db.TB_Notifications.Remove(notification);
@@ -581,15 +584,15 @@ namespace Cyvitec
             {
                 using (var db = new DBTMSChartiyEntities())
                 {
+                    // Every user's queries include all rows addressed to "تعميم", so only the
+                    // user's own rows are deleted and the broadcasts stay for the others. The read
+                    // flags changed by the mark handlers are shared, though.
                     var allNotifications = await db.TB_Notifications
-                        .Where(n => n.Reciver == LoginPageForm.username || n.Reciver == "تعميم")
+                        .Where(n => n.Reciver == LoginPageForm.username)
                         .ToListAsync();
 
                     if (allNotifications.Any())
                     {
-                        // Every user's queries include all rows addressed to "تعميم". Deleting
-                        // them here therefore removes them from every user's panel. The read flags
-                        // changed by the mark handlers are shared the same way.
                         db.TB_Notifications.RemoveRange(allNotifications);
                         await db.SaveChangesAsync();
                         await LoadNotificationsData();
@@ -612,12 +615,12 @@ namespace Cyvitec
             {
                 using (DBTMSChartiyEntities db = new DBTMSChartiyEntities())
                 {
-                    // Contains is a substring test (LIKE in SQL), not equality. Rows with a null
-                    // TaskUser are excluded first. The four listed states count as closed, and
-                    // every other state counts as pending.
+                    // TaskUser joins the names with ", ", so the name is matched as a whole entry
+                    // of that list. Rows with a null TaskUser are excluded first. The four listed
+                    // states count as closed, and every other state counts as pending.
                     int incompleteTasksCount = await db.TB_Tasks
                         .Where(x => x.TaskUser != null &&
-                                    x.TaskUser.Contains(LoginPageForm.username) &&
+                                    (", " + x.TaskUser + ", ").Contains(", " + LoginPageForm.username + ", ") &&
                                     x.TaskState != "مكتمل في الوقت المحدد" &&
                                     x.TaskState != "مكتمل بعد إنتهاء المدة" &&
                                     x.TaskState != "مكتمل" &&

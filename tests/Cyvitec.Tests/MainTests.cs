@@ -2,6 +2,7 @@ using Cyvitec.Pages.OrdersRolePage;
 using Cyvitec.Pages.TasksPage;
 using DevExpress.XtraGrid.Views.Tile;
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -55,13 +56,52 @@ namespace Cyvitec.Tests
             Notify("غيره", false);
             var main = await OpenMain(3);
             var view = Field<TileView>(main, "tileView1");
-            Assert.Equal("2", Field<Button>(main, "buttonNotifications").Text);
+            Assert.Equal("1", Field<Button>(main, "buttonNotifications").Text);
 
             var filter = Field<ComboBox>(main, "cmbFilter");
             filter.SelectedIndex = 1;
             await Until(() => view.RowCount == 1);
             filter.SelectedIndex = 2;
             await Until(() => view.RowCount == 2);
+        });
+
+        [Fact]
+        public Task Reload_keeps_the_chosen_filter() => Ui(async () =>
+        {
+            Notify("مدير النظام", false);
+            Notify("مدير النظام", true);
+            var main = await OpenMain(2);
+            await Task.Delay(500);
+            var view = Field<TileView>(main, "tileView1");
+            Field<ComboBox>(main, "cmbFilter").SelectedIndex = 1;
+            await Until(() => view.RowCount == 1);
+            // As the 30-second timer does.
+            await main.LoadNotificationsData();
+            Assert.Equal(1, view.RowCount);
+        });
+
+        [Fact]
+        public Task Filter_that_cannot_load_shows_the_error() => Ui(async () =>
+        {
+            var main = await OpenMain(0);
+            AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
+            Field<ComboBox>(main, "cmbFilter").SelectedIndex = 1;
+            await Until(() => Messages.Any(x => x.StartsWith("حدث خطأ أثناء تحميل الإشعارات")));
+        });
+
+        [Fact]
+        public Task Deleting_keeps_the_broadcasts_of_the_other_users() => Ui(async () =>
+        {
+            Notify("مدير النظام", false);
+            int broadcast = Notify("تعميم", false);
+            var main = await OpenMain(2);
+            Call(main, "DeleteAllNotifications_Click");
+            var view = Field<TileView>(main, "tileView1");
+            await Until(() => view.RowCount == 1);
+            view.FocusedRowHandle = 0;
+            Call(main, "deleteNotificationToolStripMenuItem_Click");
+            await Task.Delay(1000);
+            Assert.Equal(broadcast, Rows<TB_Notifications>().Single().Id);
         });
 
         [Fact]

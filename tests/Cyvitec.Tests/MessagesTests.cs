@@ -138,6 +138,30 @@ namespace Cyvitec.Tests
         });
 
         [Fact]
+        public Task Paging_after_a_search_pages_through_the_results() => Ui(async () =>
+        {
+            int size = Properties.Settings.Default.NoOfDataGridViewItems;
+            Properties.Settings.Default.NoOfDataGridViewItems = 2;
+            try
+            {
+                foreach (string title in new[] { "ميزانية 1", "اجتماع 1", "ميزانية 2", "اجتماع 2", "ميزانية 3", "اجتماع 3" })
+                    AddMessage(title, "مدير النظام", "للكل");
+                var page = await ShowPage();
+                var pages = Field<ComboBox>(page, "txtNumberOfPages");
+                await Until(() => pages.SelectedIndex == 0);
+                await Task.Delay(500);
+                Field<TextBox>(page, "txtSearch").Text = "ميزانية";
+                await Until(() => pages.Items.Count == 2);
+                pages.SelectedIndex = 1;
+                await Until(() => Titles(page).SequenceEqual(new[] { "ميزانية 1" }));
+            }
+            finally
+            {
+                Properties.Settings.Default.NoOfDataGridViewItems = size;
+            }
+        });
+
+        [Fact]
         public Task Expired_trial_keeps_edit_off_and_refuses_save() => Ui(async () =>
         {
             var settings = (ApplicationSettingsBase)typeof(Main).Assembly.GetType("Cyvitec.Properties.Settings").GetProperty("Default").GetValue(null);

@@ -19,6 +19,7 @@ namespace Cyvitec.Pages.MessagesPage
         private static MessagesPageUserControl messagesPageUserControl;
         private readonly LoadingPageForm loadingPage;
         private bool showOutgoing = false; // Start with Incoming
+        private string pagesSearchTerm; // The search the page list was built from; null after LoadDataAsync
         public int id;
 
         public MessagesPageUserControl()
@@ -133,6 +134,7 @@ namespace Cyvitec.Pages.MessagesPage
                 else
                 {
                     // Admin → paging mode
+                    pagesSearchTerm = null;
                     dataGridView1.DataSource = allData.Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
                     lblNoOfItems.Text = allData.Count.ToString();
 
@@ -284,6 +286,8 @@ namespace Cyvitec.Pages.MessagesPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء إضافة بريد:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
             }
         }
 
@@ -498,6 +502,7 @@ namespace Cyvitec.Pages.MessagesPage
                         txtNumberOfPages.Items.Add(i);
                     }
                 }
+                pagesSearchTerm = searchTerm;
 
                 HideUnwantedColumns();
                 SetColumnHeadersAndFormatting();
@@ -607,10 +612,17 @@ namespace Cyvitec.Pages.MessagesPage
                     loadingPage.Show();
                 db = new DBTMSChartiyEntities();
                 // This reloads every visible message on each page change and then slices the list
-                // in memory. ApplyUserFilter gives the same rows as LoadDataAsync, so page
-                // positions line up with the page list built there. The search term is not applied
-                // here.
+                // in memory. ApplyUserFilter gives the same rows as LoadDataAsync, and the search
+                // the page list was built from gives those of txtSearch_TextChanged, so page
+                // positions line up with the page list built there.
+                string searchTerm = pagesSearchTerm;
                 var allData = await ApplyUserFilter(db.TB_Messages)
+                    .Where(x => searchTerm == null ||
+                        x.MessageTitle.ToLower().Contains(searchTerm) ||
+                        x.MessageFrom.ToLower().Contains(searchTerm) ||
+                        x.MessageTo.ToLower().Contains(searchTerm) ||
+                        x.MessageType.ToLower().Contains(searchTerm) ||
+                        x.Message.ToLower().Contains(searchTerm))
                     .OrderByDescending(x => x.Id)
                     .Select(x => new
                     {

@@ -93,6 +93,19 @@ namespace Cyvitec.Tests
         });
 
         [Fact]
+        public Task Review_refuses_an_end_before_the_start() => Ui(async () =>
+        {
+            AddUsers();
+            Request("علي", "سعيد");
+            var form = await Review();
+            form.txtEndDate.Value = form.txtStartDate.Value.AddDays(-2);
+            form.buttonAccept.Checked = true;
+            form.buttonSave.PerformClick();
+            await Until(() => Messages.Contains("يرجى اختيار تاريخ صحيح اولا"));
+            Assert.Equal("2", Rows<TB_Vacations>().Single().Duration);
+        });
+
+        [Fact]
         public Task Manager_accepts_with_reason_and_employee_is_mailed() => Ui(async () =>
         {
             AddUsers();

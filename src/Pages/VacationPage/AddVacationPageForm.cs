@@ -54,6 +54,12 @@ namespace Cyvitec.Pages.VacationPage
                     {
                         MessageBox.Show("يرجى ملئ الحقول", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    // The review's date pickers can be changed too, so the duration is checked as
+                    // in the other branch.
+                    else if (!int.TryParse(txtDuration.Text, out int days) || days < 1)
+                    {
+                        MessageBox.Show("يرجى اختيار تاريخ صحيح اولا", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     else
                     {
                         // An id of 0 means a new request. Any other value is the key of the record

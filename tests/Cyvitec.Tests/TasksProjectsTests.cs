@@ -333,5 +333,63 @@ namespace Cyvitec.Tests
             Assert.Equal(new[] { "لم يتم اختيار صف صالح للتعديل.", "لم يتم اختيار صف صالح للتعديل." }, Messages);
             Assert.DoesNotContain(Application.OpenForms.OfType<LoadingPageForm>(), f => f.Visible);
         });
+
+        /// <summary>Names added oldest first: three "alpha" matches with others between them.</summary>
+        static readonly string[] SearchNames = { "alpha1", "beta1", "alpha2", "beta2", "alpha3" };
+
+        /// <summary>Shows the page at two rows a page, searches "alp" and returns the grid once the
+        /// matches' first page shows.</summary>
+        static async Task<DataGridView> Searched(UserControl page, string column)
+        {
+            var grid = await Shown(page, 2);
+            Find<TextBox>(page, "txtSearch").Text = "alp";
+            await Until(() => (string)grid.Rows[1].Cells[column].Value == "alpha2");
+            return grid;
+        }
+
+        [Fact]
+        public Task Next_after_a_search_pages_through_the_matching_tasks() => Ui(async () =>
+        {
+            int pageSize = Properties.Settings.Default.NoOfDataGridViewItems;
+            Properties.Settings.Default.NoOfDataGridViewItems = 2;
+            try
+            {
+                foreach (string name in SearchNames) AddTask(name);
+                var page = new TasksPageUserControl();
+                var grid = await Searched(page, "اسم_المهمة");
+                Find<Button>(page, "buttonNext").PerformClick();
+                await Task.Delay(300);
+                Find<Button>(page, "buttonNext").PerformClick();
+                await Until(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["اسم_المهمة"].Value == "alpha1");
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                Properties.Settings.Default.NoOfDataGridViewItems = pageSize;
+            }
+        });
+
+        [Fact]
+        public Task Pages_picked_after_a_search_hold_the_matching_projects() => Ui(async () =>
+        {
+            int pageSize = Properties.Settings.Default.NoOfDataGridViewItems;
+            Properties.Settings.Default.NoOfDataGridViewItems = 2;
+            try
+            {
+                foreach (string name in SearchNames) AddProject(name, DateTime.Now.AddDays(3));
+                var page = new ProjectsPageUserControl();
+                var grid = await Searched(page, "اسم_المشروع");
+                Find<ComboBox>(page, "txtNumberOfPages").SelectedIndex = 1;
+                await Until(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["اسم_المشروع"].Value == "alpha1");
+                Find<Button>(page, "buttonPrevious").PerformClick();
+                await Until(() => grid.Rows.Count == 2);
+                Assert.Equal(new[] { "alpha3", "alpha2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["اسم_المشروع"].Value));
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                Properties.Settings.Default.NoOfDataGridViewItems = pageSize;
+            }
+        });
     }
 }

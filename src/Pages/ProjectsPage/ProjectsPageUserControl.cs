@@ -33,6 +33,12 @@ namespace Cyvitec.Pages.ProjectsPage
         /// </summary>
         public int id;
 
+        /// <summary>
+        /// Term of the latest search, whose matches the page list counts. A load empties it. The
+        /// paging handler pages through its matches, and an older search binds nothing.
+        /// </summary>
+        private string pagedSearchTerm = "";
+
         public ProjectsPageUserControl()
         {
             InitializeComponent();
@@ -105,6 +111,7 @@ namespace Cyvitec.Pages.ProjectsPage
             {
                 loadingPage?.Show();
 
+                pagedSearchTerm = "";
                 db = new DBTMSChartiyEntities();
 
                 if (UsersPage.LoginPageForm.role == "مدير")
@@ -294,6 +301,7 @@ namespace Cyvitec.Pages.ProjectsPage
             catch (Exception ex)
             {
                 MessageBox.Show("حدث خطأ أثناء إضافة المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (loadingPage != null && !loadingPage.IsDisposed) loadingPage.Hide();
             }
         }
 
@@ -596,6 +604,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 // Framework turns Contains into a server-side LIKE. The sender column is shown but
                 // not searched.
                 var searchTerm = txtSearch.Text.ToLower();
+                pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
 
                 var list = await db.TB_Projects
@@ -623,10 +632,10 @@ namespace Cyvitec.Pages.ProjectsPage
                         مبررات_التأخير = x.ReasonLate,
                         ت_الإضافة = x.AddDate
                     }).ToListAsync();
+                if (searchTerm != pagedSearchTerm) return;
 
                 // The page combo is refilled but no index is selected. Choosing a page afterwards
-                // runs txtNumberOfPages_SelectedIndexChanged, which queries without the search
-                // term.
+                // runs txtNumberOfPages_SelectedIndexChanged, which pages through these matches.
                 dataGridView1.DataSource = list.Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
                 lblNoOfItems.Text = list.Count.ToString();  // العدد الكلي للنتائج
 
@@ -669,6 +678,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 loadingPage?.Show();
 
                 var searchTerm = txtSearch.Text.ToLower();
+                pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
 
                 var list = await db.TB_Projects
@@ -696,6 +706,7 @@ namespace Cyvitec.Pages.ProjectsPage
                         مبررات_التأخير = x.ReasonLate,
                         ت_الإضافة = x.AddDate
                     }).ToListAsync();
+                if (searchTerm != pagedSearchTerm) return;
 
                 dataGridView1.DataSource = list.Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
                 lblNoOfItems.Text = list.Count.ToString();  // العدد الكلي للنتائج
@@ -880,7 +891,16 @@ namespace Cyvitec.Pages.ProjectsPage
 
                 if (UsersPage.LoginPageForm.role == "مدير")
                 {
+                    // After a search, its matches are paged, as the page list counts them.
+                    var searchTerm = pagedSearchTerm;
                     var list = await db.TB_Projects
+                        .Where(x => searchTerm == "" ||
+                            x.Name.ToLower().Contains(searchTerm) ||
+                            x.Code.ToLower().Contains(searchTerm) ||
+                            x.ProjectResponsible.ToLower().Contains(searchTerm) ||
+                            x.Description.ToLower().Contains(searchTerm) ||
+                            x.ReasonLate.ToLower().Contains(searchTerm) ||
+                            x.State.ToLower().Contains(searchTerm))
                         .OrderByDescending(x => x.Id)
                         .Select(x => new
                         {

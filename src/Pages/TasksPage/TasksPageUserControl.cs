@@ -31,6 +31,11 @@ namespace Cyvitec.Pages.TasksPage
         /// Id of the task last opened for editing, handed on to the task form.
         /// </summary>
         public int id;
+        /// <summary>
+        /// Term of the latest search, whose matches the page list counts. A load empties it. The
+        /// paging handler pages through its matches, and an older search binds nothing.
+        /// </summary>
+        string pagedSearchTerm = "";
         public TasksPageUserControl()
         {
             InitializeComponent();
@@ -109,6 +114,7 @@ namespace Cyvitec.Pages.TasksPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
+                pagedSearchTerm = "";
                 db = new DBTMSChartiyEntities();
                 if (LoginPageForm.role == "مدير")
                 {
@@ -322,6 +328,9 @@ namespace Cyvitec.Pages.TasksPage
             {
                 MessageBox.Show("حدث خطأ أثناء إضافة المهمة:\n" + ex.Message,
                     "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                if (loadingPage != null && !loadingPage.IsDisposed)
+                    loadingPage.Hide();
             }
         }
         #endregion
@@ -654,6 +663,7 @@ namespace Cyvitec.Pages.TasksPage
                 // Runs on every keystroke, with a new query each time. ToLower and Contains are
                 // translated to SQL, so null columns fail to match instead of throwing.
                 string searchTerm = txtSearch.Text.ToLower();
+                pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
                 var result = await VisibleTasks()
                     .Where(x =>
@@ -683,6 +693,7 @@ namespace Cyvitec.Pages.TasksPage
                            ت_الإضافة = x.AddDate
                        })
                     .ToListAsync();
+                if (searchTerm != pagedSearchTerm) return;
 
                 // Search results are cut to one page for every role, while the label shows the
                 // full match count.
@@ -729,6 +740,7 @@ namespace Cyvitec.Pages.TasksPage
                     loadingPage.Show();
 
                 string searchTerm = txtSearch.Text.ToLower();
+                pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
                 var result = await VisibleTasks()
                     .Where(x =>
@@ -758,6 +770,7 @@ namespace Cyvitec.Pages.TasksPage
                            ت_الإضافة = x.AddDate
                        })
                     .ToListAsync();
+                if (searchTerm != pagedSearchTerm) return;
 
                 dataGridView1.DataSource = result.Take(int.Parse(Properties.Settings.Default.NoOfDataGridViewItems.ToString())).ToList();
                 lblNoOfItems.Text = result.Count.ToString();
@@ -952,8 +965,17 @@ namespace Cyvitec.Pages.TasksPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
+                // After a search, its matches are paged, as the page list counts them.
+                string searchTerm = pagedSearchTerm;
                 db = new DBTMSChartiyEntities();
                 var result = await VisibleTasks()
+                    .Where(x => searchTerm == "" ||
+                    x.TaskName.ToLower().Contains(searchTerm) ||
+                    x.Code.ToLower().Contains(searchTerm) ||
+                    x.TaskUser.ToLower().Contains(searchTerm) ||
+                    x.TaskAdmin.ToLower().Contains(searchTerm) ||
+                    x.TaskProject.ToLower().Contains(searchTerm) ||
+                    x.TaskState.ToLower().Contains(searchTerm))
                     .OrderByDescending(x => x.Id)
                        .Select(x => new
                        {

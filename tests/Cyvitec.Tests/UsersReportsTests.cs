@@ -212,6 +212,81 @@ namespace Cyvitec.Tests
             Assert.False(Field<LoadingPageForm>(page, "loadingPage").Visible);
         });
 
+        static string[] VisibleColumns(DataGridView grid) =>
+            grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).ToArray();
+
+        [Fact]
+        public Task Hr_search_shows_the_columns_of_the_hr_list() => Ui(async () =>
+        {
+            Insert(new TB_Users { Fullname = "موظف الموارد", Username = "hr", Password = "hr", Role = "مستخدم", Section = "الموارد البشرية" });
+            Insert(new TB_Users { Fullname = "خالد", Username = "k", Password = "k", PhoneNumber = "0500", Email = "k@example.com", Role = "مستخدم", Section = "الإدارة" });
+            LoginAs("hr");
+            var page = Host(new UsersPageUserControl());
+            await Until(() => page.dataGridView1.Rows.Count == 3);
+            string[] listed = VisibleColumns(page.dataGridView1);
+            Get<TextBox>(page, "txtSearch").Text = "خالد";
+            await Until(() => page.dataGridView1.Rows.Count == 1);
+            Assert.Equal(listed, VisibleColumns(page.dataGridView1));
+        });
+
+        [Fact]
+        public Task Users_grid_and_export_leave_out_passwords() => Ui(async () =>
+        {
+            Insert(new TB_Users { Fullname = "خالد", Username = "k", Password = "pw-secret", Role = "مستخدم" });
+            var page = Host(new UsersPageUserControl());
+            await Until(() => page.dataGridView1.Rows.Count == 2);
+            Assert.DoesNotContain(page.dataGridView1.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()),
+                c => c.Visible && (string)c.FormattedValue == "pw-secret");
+            string path = AnswerFileDialog("users-no-passwords.xlsx");
+            Click(page, "buttonExportToExcel");
+            using (var workbook = new XLWorkbook(path))
+                Assert.DoesNotContain(workbook.Worksheet("Users").CellsUsed(), c => c.GetString() == "pw-secret");
+        });
+
+        [Fact]
+        public Task View_and_double_click_open_a_user_with_a_negative_balance() => Ui(async () =>
+        {
+            int id = Insert(new TB_Users { Fullname = "خالد", Username = "k", Password = "k", Role = "مستخدم", VacationBalance = -3 });
+            var page = Host(new UsersPageUserControl());
+            await Until(() => page.dataGridView1.Rows.Count == 2);
+            Select(page.dataGridView1, id);
+            Call(page, "buttonShow_Click");
+            Assert.Equal(-3, (await OpenedUserForm(id)).txtVacationVacationBalance.Value);
+            Application.OpenForms.OfType<AddUserPageForm>().Single().Dispose();
+            page.GetType().GetMethod("dataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(page, new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+            Assert.Equal(-3, (await OpenedUserForm(id)).txtVacationVacationBalance.Value);
+            Assert.Empty(Messages);
+        });
+
+        [Fact]
+        public Task Paging_after_a_search_pages_through_the_results() => Ui(async () =>
+        {
+            Insert(new TB_Users { Fullname = "سارة", Username = "s1", Password = "s" });
+            Insert(new TB_Users { Fullname = "سارة", Username = "s2", Password = "s" });
+            for (int i = 0; i < 3; i++)
+                Insert(new TB_Users { Fullname = "خالد", Username = "k" + i, Password = "k" });
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(UsersPageUserControl).Assembly
+                .GetType("Cyvitec.Properties.Settings").GetProperty("Default").GetValue(null);
+            object perPage = settings["NoOfDataGridViewItems"];
+            settings["NoOfDataGridViewItems"] = 2;
+            try
+            {
+                var page = Host(new UsersPageUserControl());
+                await Until(() => page.dataGridView1.Rows.Count == 2);
+                Get<TextBox>(page, "txtSearch").Text = "خالد";
+                var pages = Get<ComboBox>(page, "txtNumberOfPages");
+                await Until(() => pages.Items.Count == 2);
+                pages.SelectedIndex = 1;
+                await Until(() => page.dataGridView1.Rows.Count == 1);
+                Assert.Equal("خالد", page.dataGridView1.Rows[0].Cells["الإسم_الكامل"].Value);
+            }
+            finally
+            {
+                settings["NoOfDataGridViewItems"] = perPage;
+            }
+        });
+
         // The admin's rows in every view; the task is shared with another assignee.
         static void SeedPersonRows()
         {

@@ -21,6 +21,8 @@ namespace Cyvitec.Pages.UsersPage
         static UsersPageUserControl usersPageUserControl;
         private readonly LoadingPageForm loadingPage;
         public int id; // متغير تحتفظ به لرقم الصف ليستخدم في أي مكان بين صفحات الكلاس
+        // The search whose results the page selector pages through; empty after a load.
+        string pagesSearch = "";
         public UsersPageUserControl()
         {
             InitializeComponent();
@@ -41,6 +43,7 @@ namespace Cyvitec.Pages.UsersPage
 
         public async Task LoadDataAsync()
         {
+            pagesSearch = "";
             try
             {
                 if (LoginPageForm.role == "مدير")
@@ -133,7 +136,11 @@ namespace Cyvitec.Pages.UsersPage
         {
             if (dataGridView1.Columns["Photo"] != null) dataGridView1.Columns["Photo"].Visible = false;
             if (dataGridView1.Columns["Id"] != null) dataGridView1.Columns["Id"].Visible = false;
-
+            // No one sees the passwords, and only a manager sees the login and contact columns, as
+            // LoadDataAsync lists them; the export writes the visible columns only.
+            foreach (string column in new[] { "كلمة_المرور", "اسم_المستخدم", "رقم_الهاتف", "البريد_الإلكتروني" })
+                if (dataGridView1.Columns[column] != null)
+                    dataGridView1.Columns[column].Visible = column != "كلمة_المرور" && LoginPageForm.role == "مدير";
         }
 
 
@@ -311,9 +318,11 @@ namespace Cyvitec.Pages.UsersPage
             if (byteArray == null || byteArray.Length == 0)
                 return null;
 
+            // Copied, because an image read from a stream needs that stream for as long as it lives.
             using (var ms = new MemoryStream(byteArray))
+            using (var image = Image.FromStream(ms))
             {
-                return Image.FromStream(ms);
+                return new Bitmap(image);
             }
         }
 
@@ -322,9 +331,11 @@ namespace Cyvitec.Pages.UsersPage
             if (byteArray == null || byteArray.Length == 0)
                 return null;
 
+            // Copied, because an image read from a stream needs that stream for as long as it lives.
             using (var ms = new MemoryStream(byteArray))
+            using (var image = Image.FromStream(ms))
             {
-                return Image.FromStream(ms);
+                return new Bitmap(image);
             }
         }
 
@@ -467,6 +478,9 @@ namespace Cyvitec.Pages.UsersPage
                 }
                 var addPage = new AddUserPageForm();
                 addPage.id = id;
+                addPage.txtVacationVacationBalance.Minimum = tbAdd.VacationBalance.HasValue
+    ? Math.Min(0, tbAdd.VacationBalance.Value)
+    : 0;
                 if (LoginPageForm.role == "مدير")
                 {
                     addPage.txtChangeSection.Visible = true;
@@ -553,6 +567,9 @@ namespace Cyvitec.Pages.UsersPage
 
         private async void txtSearch_TextChanged(object sender, EventArgs e)
         {
+            // Only those whom LoadDataAsync lists the users to may search them.
+            if (LoginPageForm.role != "مدير" && LoginPageForm.section != "الموارد البشرية")
+                return;
             try
             {
                 // ✅ عرض الصفحة أثناء التحميل
@@ -560,13 +577,13 @@ namespace Cyvitec.Pages.UsersPage
                     loadingPage.Show();
 
                 string searchTerm = txtSearch.Text.ToLower();
+                pagesSearch = searchTerm;
 
                 db = new DBTMSChartiyEntities();
 
                 var list = await db.TB_Users
                 .Where(x => x.Fullname.ToLower().Contains(searchTerm) ||
                             x.Username.ToLower().Contains(searchTerm) ||
-                            x.Password.ToLower().Contains(searchTerm) ||
                             x.Role.ToLower().Contains(searchTerm) ||
                             x.Section.ToLower().Contains(searchTerm) ||
                             x.Email.ToLower().Contains(searchTerm) ||
@@ -652,6 +669,9 @@ namespace Cyvitec.Pages.UsersPage
                 }
                 var addPage = new AddUserPageForm();
                 addPage.id = id;
+                addPage.txtVacationVacationBalance.Minimum = tbAdd.VacationBalance.HasValue
+    ? Math.Min(0, tbAdd.VacationBalance.Value)
+    : 0;
                 if (LoginPageForm.role == "مدير")
                 {
                     addPage.txtChangeSection.Visible = true;
@@ -755,8 +775,16 @@ namespace Cyvitec.Pages.UsersPage
                     loadingPage.Show();
 
                 db = new DBTMSChartiyEntities();
+                // After a search the pages are those of its results, so the same filter applies.
+                string searchTerm = pagesSearch;
 
-                var list = await db.TB_Users.OrderByDescending(x => x.Id).Select(x => new
+                var list = await db.TB_Users.Where(x => x.Fullname.ToLower().Contains(searchTerm) ||
+                            x.Username.ToLower().Contains(searchTerm) ||
+                            x.Role.ToLower().Contains(searchTerm) ||
+                            x.Section.ToLower().Contains(searchTerm) ||
+                            x.Email.ToLower().Contains(searchTerm) ||
+                            x.PhoneNumber.ToLower().Contains(searchTerm))
+                    .OrderByDescending(x => x.Id).Select(x => new
                 {
                     x.Id,
                     الإسم_الكامل = x.Fullname,

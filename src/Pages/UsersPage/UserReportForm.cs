@@ -28,6 +28,8 @@ namespace Cyvitec.Pages.UsersPage
         public bool OrderOutput = false;
         DBTMSChartiyEntities db;
         LoadingPage.LoadingPageForm loadingPage;
+        // Counts the loads started, so that only the newest one binds the grid.
+        int loadVersion;
 
         
         public UserReportForm()
@@ -50,14 +52,15 @@ namespace Cyvitec.Pages.UsersPage
 
         public async Task LoadTasksDataAsync()
         {
+            int version = ++loadVersion;
             try
             {
                 // A disposed loading form would throw on Show, so it is skipped once disposed.
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
                 // A new context per load means two loads started by quick clicks never share one
-                // context, which EF does not allow for concurrent async queries. Whichever load
-                // finishes last decides what the grid shows.
+                // context, which EF does not allow for concurrent async queries. The load started
+                // last decides what the grid shows; an older one that finishes later is dropped.
                 db = new DBTMSChartiyEntities();
                  
                 // The filter reads txtName.Text when the query executes, so the staff name must be
@@ -84,6 +87,8 @@ namespace Cyvitec.Pages.UsersPage
                         مبررات_التأخير = x.ReasonLate,
                         ت_الإضافة = x.AddDate
                     }).ToListAsync();
+                if (version != loadVersion)
+                    return;
 
                 // Binding a list of the anonymous type makes the grid generate one column per
                 // property, named exactly as the property. Those Arabic names are the keys used by
@@ -161,6 +166,7 @@ namespace Cyvitec.Pages.UsersPage
         /// </summary>
         public async Task LoadProjectsDataAsync()
         {
+            int version = ++loadVersion;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
@@ -182,6 +188,8 @@ namespace Cyvitec.Pages.UsersPage
                     مبررات_التأخير = x.ReasonLate,
                     ت_الإضافة = x.AddDate
                 }).ToListAsync();
+                if (version != loadVersion)
+                    return;
 
                 dataGridView1.DataSource = data.ToList();
                 lblNoOfItems.Text = data.Count.ToString();
@@ -243,6 +251,7 @@ namespace Cyvitec.Pages.UsersPage
         /// </summary>
         public async Task LoadOrdersDataAsync()
         {
+            int version = ++loadVersion;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
@@ -266,6 +275,8 @@ namespace Cyvitec.Pages.UsersPage
                     سبب_الرفض = x.WhyLaterAndIgnore,
                     ت_الإضافة = x.AddDate
                 }).ToListAsync();
+                if (version != loadVersion)
+                    return;
 
                 dataGridView1.DataSource = data.ToList();
                 lblNoOfItems.Text = data.Count.ToString();
@@ -324,6 +335,7 @@ namespace Cyvitec.Pages.UsersPage
 
         public async Task LoadVacationsDataAsync()
         {
+            int version = ++loadVersion;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
@@ -349,6 +361,8 @@ namespace Cyvitec.Pages.UsersPage
                     السبب_من_مدير_القسم = x.ReasonSectionManager,
                     ت_الإضافة = x.AddedDate
                 }).ToListAsync();
+                if (version != loadVersion)
+                    return;
 
                 dataGridView1.DataSource = data.ToList();
                 lblNoOfItems.Text = data.Count.ToString();
@@ -409,6 +423,7 @@ namespace Cyvitec.Pages.UsersPage
 
         public async Task LoadOrdersOutputDataAsync()
         {
+            int version = ++loadVersion;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
@@ -445,6 +460,8 @@ namespace Cyvitec.Pages.UsersPage
                     الملاحظات_في_حال_لم_يعتمد_الصرف3 = x.FinancialState,
                     ت_الإضافة = x.AddedDate
                 }).ToListAsync();
+                if (version != loadVersion)
+                    return;
 
                 dataGridView1.DataSource = data.ToList();
                 lblNoOfItems.Text = data.Count.ToString();
@@ -546,6 +563,7 @@ namespace Cyvitec.Pages.UsersPage
         {
             buttonProjects.BackColor = Color.LightBlue;
             buttonTasks.BackColor = Color.White;
+            buttonVacations.BackColor = Color.White;
             buttonOrders.BackColor = Color.White;
             buttonOrderOutput.BackColor = Color.White;
 

@@ -43,7 +43,7 @@ namespace Cyvitec.Pages.OrdersRolePage
             InitializeComponent();
         }
 
-        public async void Add()
+        public async Task Add()
         {
             db = new DBTMSChartiyEntities();
 
@@ -62,29 +62,29 @@ namespace Cyvitec.Pages.OrdersRolePage
                 {
                     if (id == 0)
                     {
-                        await AddDataAsync();
+                        if (!await AddDataAsync()) return;
                     }
                     else
                     {
-                        await EditDataAsync();
+                        if (!await EditDataAsync()) return;
                     }
 
-                    // The add and edit methods catch their own errors, so the list reloads and the
-                    // form closes whether or not the save succeeded.
+                    // The add and edit methods show their own errors and return false, so a failed
+                    // save leaves the form open with its input.
                     await page.LoadDataAsync();
                     this.Close();
                 }
             }
         }
 
-        public async Task AddDataAsync()
+        public async Task<bool> AddDataAsync()
         {
             // Repeated here because this method is public and can be called without going through
             // Add.
             if (txtName.Text == "")
             {
                 MessageBox.Show("يرجى ملئ جميع الحقول التي تحتوي على علامة * ثم اعد المحاولة", "خطأ ادخال", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
+                return false;
             }
 
             try
@@ -117,14 +117,16 @@ namespace Cyvitec.Pages.OrdersRolePage
                 toastPageForm.txtMessageText.Text = "تمت عملية إضافة نموذج طلب بنجاح";
                 toastPageForm.Show();
                 ClearData();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("خطأ أثناء إضافة نموذج طلب:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
-        public async Task EditDataAsync()
+        public async Task<bool> EditDataAsync()
         {
             try
             {
@@ -151,10 +153,12 @@ namespace Cyvitec.Pages.OrdersRolePage
                 ToastPageForm toastPageForm = new ToastPageForm();
                 toastPageForm.txtMessageText.Text = "تمت عملية تعديل نموذج طلب بنجاح";
                 toastPageForm.Show();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("خطأ أثناء تعديل نموذج طلب:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
@@ -164,14 +168,16 @@ namespace Cyvitec.Pages.OrdersRolePage
             txtDetails.Text = "";
         }
 
-        private void buttonSave_Click(object sender, EventArgs e)
+        private async void buttonSave_Click(object sender, EventArgs e)
         {
+            // Off until the save ends, so a second click cannot save the same input twice.
+            buttonSave.Enabled = false;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
-                Add();
+                await Add();
 
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
@@ -183,6 +189,7 @@ namespace Cyvitec.Pages.OrdersRolePage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            buttonSave.Enabled = true;
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
@@ -196,6 +203,8 @@ namespace Cyvitec.Pages.OrdersRolePage
             {
                 components.Dispose();
             }
+            if (disposing)
+                loadingPage?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -127,6 +127,57 @@ namespace Cyvitec.Tests
         });
 
         [Fact]
+        public Task Save_shows_loading_and_takes_no_second_click_until_the_task_is_saved() => Ui(async () =>
+        {
+            AddUser("سعاد", "suad", "suad@example.com");
+            var form = new AddTaskPageForm { id = 0, isAdd = true, autoGetCode = true, page = new TasksPageUserControl() };
+            form.Show();
+            form.txtTaskName.Text = "مهمة";
+            form.txtNotHave.Checked = true;
+            form.txtCheckedListBoxUsers.SetItemChecked(form.txtCheckedListBoxUsers.Items.IndexOf("سعاد"), true);
+            form.buttonSave.PerformClick();
+            Assert.True(Field<LoadingPageForm>(form, "loadingPage").Visible);
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
+            Assert.Single(Rows<TB_Tasks>());
+        });
+
+        [Fact]
+        public Task Failed_add_keeps_the_form_open_with_its_input() => Ui(async () =>
+        {
+            var form = new AddTaskPageForm { id = 0, isAdd = true, autoGetCode = true, page = new TasksPageUserControl() };
+            form.Show();
+            form.txtTaskName.Text = "مهمة المرفق";
+            form.txtNotHave.Checked = true;
+            string file = TempFile(".txt");
+            File.WriteAllText(file, "مرفق");
+            AnswerFileDialog(file);
+            form.buttonSelectFiles.PerformClick();
+            // The chosen file is moved away before the save.
+            File.Delete(file);
+            form.buttonSave.PerformClick();
+            await Until(() => Messages.Any(m => m.StartsWith("خطأ أثناء إضافة المهمة")));
+            await Task.Delay(500);
+            Assert.False(form.IsDisposed);
+            Assert.Equal("مهمة المرفق", form.txtTaskName.Text);
+            Assert.Empty(Rows<TB_Tasks>());
+        });
+
+        [Fact]
+        public Task Next_code_follows_a_newest_code_that_is_not_a_number() => Ui(async () =>
+        {
+            AddTask("أولى");
+            AddTask("ثانية", "ب-2");
+            var form = new AddTaskPageForm { id = 0, isAdd = true, autoGetCode = true, page = new TasksPageUserControl() };
+            form.Show();
+            form.txtTaskName.Text = "ثالثة";
+            form.txtNotHave.Checked = true;
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
+            Assert.Equal("0003", Rows<TB_Tasks>().Last().Code);
+        });
+
+        [Fact]
         public Task Deletes_selected_task() => Ui(async () =>
         {
             AddTask("أولى");

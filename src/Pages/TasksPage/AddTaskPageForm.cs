@@ -49,7 +49,7 @@ namespace Cyvitec.Pages.TasksPage
         }
 
         // Async Add method decides between add and edit by id
-        public async void Add()
+        public async Task Add()
         {
             db = new DBTMSChartiyEntities(); // Initialize DB context
 
@@ -75,14 +75,15 @@ namespace Cyvitec.Pages.TasksPage
                     // التحقق إذا كانت الإضافة جديدة أو تحديث
                     if (id == 0)
                     {
-                        await AddDataAsync();
+                        if (!await AddDataAsync()) return;
                     }
                     else
                     {
-                        await EditDataAsync();
+                        if (!await EditDataAsync()) return;
                     }
 
-                    // The list page is reloaded before closing so it shows the saved row.
+                    // The list page is reloaded before closing so it shows the saved row. A failed
+                    // save returns above and leaves the form open with its input.
                     await page.LoadDataAsync();
                     Close();
                 }
@@ -103,7 +104,7 @@ namespace Cyvitec.Pages.TasksPage
         }
 
         // Add Data
-        public async Task AddDataAsync()
+        public async Task<bool> AddDataAsync()
         {
             try
             {
@@ -270,17 +271,20 @@ namespace Cyvitec.Pages.TasksPage
                 toastPageForm.Show();
                 // Clear input fields
                 ClearData();
+                return true;
             }
             catch (Exception ex)
             {
-                // The exception is swallowed here. Add then still reloads the list page and closes
-                // the form.
+                // False keeps the form open with its input. Once the task row is stored (a mail
+                // failed after the saves), true lets Add reload the list and close the form, so a
+                // second save cannot store the task twice.
                 MessageBox.Show("خطأ أثناء إضافة المهمة:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return tbAdd != null && tbAdd.Id != 0;
             }
         }
 
         // Edit Data
-        public async Task EditDataAsync()
+        public async Task<bool> EditDataAsync()
         {
             try
             {
@@ -289,12 +293,12 @@ namespace Cyvitec.Pages.TasksPage
                 // Fetch existing task by ID
                 tbAdd = await db.TB_Tasks.FindAsync(id);
 
-                // A missing task returns normally, so Add still reloads the list and closes the
+                // A missing task returns true, so Add still reloads the list and closes the
                 // form.
                 if (tbAdd == null)
                 {
                     MessageBox.Show("المهمة غير موجودة في قاعدة البيانات.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
+                    return true;
                 }
 
                 // Store old task state for notification message
@@ -422,10 +426,12 @@ namespace Cyvitec.Pages.TasksPage
                 var toastPageForm = new ToastPageForm();
                 toastPageForm.txtMessageText.Text = "تمت عملية تعديل المهمة بنجاح";
                 toastPageForm.Show();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("خطأ أثناء تعديل المهمة:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
             }
         }
         /// <summary>
@@ -487,9 +493,9 @@ namespace Cyvitec.Pages.TasksPage
             var lastEntry = db.TB_Tasks.OrderByDescending(x => x.Id).FirstOrDefault();
             if (lastEntry != null)
             {
-                // Throws if the last task's Code is not a plain integer. EditDataAsync stores
-                // txtCode.Text as typed, so such a code can be saved.
-                int code = int.Parse(lastEntry.Code);
+                // EditDataAsync stores txtCode.Text as typed, so the last Code may not be a plain
+                // integer. The row's Id then stands in for it, as codes numbered here follow Ids.
+                int code = int.TryParse(lastEntry.Code, out int parsed) ? parsed : lastEntry.Id;
                 int next = code + 1;
                 // Worked example: "0042" becomes "0043", and "9999" wraps to "0001". After a wrap,
                 // codes repeat.
@@ -591,8 +597,8 @@ namespace Cyvitec.Pages.TasksPage
 
         private async void buttonDownloadFiles_Click(object sender, EventArgs e)
         {
-            // WriteFile runs on a pool thread. It replaces the shared db field and shows its own
-            // message boxes from there, so an empty attachment produces two messages.
+            // WriteFile runs on a pool thread with a context of its own. It shows its own message
+            // boxes from there, so an empty attachment produces two messages.
             bool result = await Task.Run(() => WriteFile());
 
             if (result == true)
@@ -610,7 +616,7 @@ namespace Cyvitec.Pages.TasksPage
             try
             {
                 // تهيئة قاعدة البيانات
-                db = new DBTMSChartiyEntities();
+                var db = new DBTMSChartiyEntities();
 
                 // استخدام الاستعلامات لجلب البيانات من قاعدة البيانات
                 FileName = db.TB_Tasks.Where(x => x.Id == id).Select(x => x.FileName).FirstOrDefault();
@@ -657,7 +663,7 @@ namespace Cyvitec.Pages.TasksPage
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Error: " + ex.Message);
+                MessageBox.Show(ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
@@ -861,16 +867,18 @@ namespace Cyvitec.Pages.TasksPage
             TaskDateCalculation();
         }
 
-        private void buttonSave_Click(object sender, EventArgs e)
+        private async void buttonSave_Click(object sender, EventArgs e)
         {
+            // Off until the save ends, so a second click cannot save the same input twice.
+            buttonSave.Enabled = false;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
-                // Add is async void and returns here at its first await. This try block, and the
-                // Hide below, cover only the part that runs before that await.
-                Add();
+                // Awaited, so the loading window stays until the save ends and its errors land in
+                // the catch below.
+                await Add();
 
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
@@ -882,6 +890,7 @@ namespace Cyvitec.Pages.TasksPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            buttonSave.Enabled = true;
         }
 
         private void txtChangeProject_CheckedChanged(object sender, EventArgs e)
@@ -963,6 +972,8 @@ namespace Cyvitec.Pages.TasksPage
             {
                 components.Dispose();
             }
+            if (disposing)
+                loadingPage?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -37,7 +37,7 @@ namespace Cyvitec.Tests
             {
                 var form = new AddOrderRolePageForm();
                 form.txtName.Text = "نموذج";
-                form.Add();
+                await form.Add();
                 await Until(() => Messages.Contains("يرجى تفعيل البرنامج اولا."));
                 Assert.Empty(Rows<TB_Roles>());
             }

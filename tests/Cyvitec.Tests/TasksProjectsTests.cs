@@ -36,7 +36,10 @@ namespace Cyvitec.Tests
             catch (System.ComponentModel.Win32Exception) { }
         }
 
-        static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+        /// <summary>A folder of the tests' own: Mono's file dialog makes thumbnails of the images in
+        /// a folder it shows, and answering it meanwhile can deadlock.</summary>
+        static readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cyvitec-tasks-" + Guid.NewGuid().ToString("N"))).FullName;
+        static string TempFile(string ext) => Path.Combine(dir, Guid.NewGuid().ToString("N") + ext);
 
         static int AddUser(string fullname, string username, string email = null) =>
             Insert(new TB_Users { Fullname = fullname, Username = username, Password = username, Role = "مستخدم", Email = email });

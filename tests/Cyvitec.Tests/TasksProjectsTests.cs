@@ -48,9 +48,9 @@ namespace Cyvitec.Tests
             TaskDuration = 2, TaskState = " بعد 2 ايام", AddDate = DateTime.Now.Date
         });
 
-        static int AddProject(string name, DateTime end) => Insert(new TB_Projects
+        static int AddProject(string name, DateTime end, string code = "0001") => Insert(new TB_Projects
         {
-            Name = name, Code = "0001", ProjectSender = "مدير النظام", ProjectResponsible = "سعاد",
+            Name = name, Code = code, ProjectSender = "مدير النظام", ProjectResponsible = "سعاد",
             Description = "وصف المشروع", StartDate = end.AddDays(-5), EndDate = end, Duration = 5,
             State = "اليوم", AddDate = DateTime.Now.Date
         });
@@ -310,6 +310,39 @@ namespace Cyvitec.Tests
             Find<Button>(page, "buttonDelete").PerformClick();
             await Until(() => Rows<TB_Projects>().Count == 0);
             Assert.Equal(new[] { "عملية إضافة مشروع", "عملية تعديل مشروع", "عملية حذف مشروع" }, Rows<TB_SystemRecrods>().Select(r => r.Procedure));
+        });
+
+        [Fact]
+        public Task Failed_project_add_keeps_the_form_open_with_its_input() => Ui(async () =>
+        {
+            var form = new AddProjectPageForm { id = 0, isAdd = true, autoGetCode = true, page = new ProjectsPageUserControl() };
+            form.Show();
+            form.txtProjectName.Text = "مشروع المرفق";
+            string file = TempFile(".txt");
+            File.WriteAllText(file, "مرفق");
+            AnswerFileDialog(file);
+            form.buttonSelectFiles.PerformClick();
+            // The chosen file is moved away before the save.
+            File.Delete(file);
+            form.buttonSave.PerformClick();
+            await Until(() => Messages.Any(m => m.StartsWith("خطأ أثناء إضافة المشروع")));
+            await Task.Delay(500);
+            Assert.False(form.IsDisposed);
+            Assert.Equal("مشروع المرفق", form.txtProjectName.Text);
+            Assert.Empty(Rows<TB_Projects>());
+        });
+
+        [Fact]
+        public Task Next_project_code_follows_a_newest_code_that_is_not_a_number() => Ui(async () =>
+        {
+            AddProject("أول", DateTime.Now.AddDays(3));
+            AddProject("ثان", DateTime.Now.AddDays(3), "ب-2");
+            var form = new AddProjectPageForm { id = 0, isAdd = true, autoGetCode = true, page = new ProjectsPageUserControl() };
+            form.Show();
+            form.txtProjectName.Text = "ثالث";
+            form.buttonSave.PerformClick();
+            await Until(() => form.IsDisposed);
+            Assert.Equal("0003", Rows<TB_Projects>().Last().Code);
         });
 
         [Fact]

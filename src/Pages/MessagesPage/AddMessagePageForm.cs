@@ -37,7 +37,7 @@ namespace Cyvitec.Pages.MessagesPage
             txtForAllOrNot.SelectedIndex = 0;
         }
 
-        public async void Add()
+        public async Task Add()
         {
             db = new DBTMSChartiyEntities();
 
@@ -53,13 +53,14 @@ namespace Cyvitec.Pages.MessagesPage
                 {
                     if (id == 0)
                     {
-                        await AddDataAsync();
+                        if (!await AddDataAsync()) return;
                     }
                     else
                     {
-                        await EditDataAsync();
+                        if (!await EditDataAsync()) return;
                     }
 
+                    // A failed save returns above and leaves the form open with its input.
                     await page.LoadDataAsync();
                     Close();
                 }
@@ -77,7 +78,7 @@ namespace Cyvitec.Pages.MessagesPage
             return id == 0 || changeUser ? txtMessageTo.Text : txtMessageTo1.Text;
         }
 
-        public async Task AddDataAsync()
+        public async Task<bool> AddDataAsync()
         {
             try
             {
@@ -127,14 +128,19 @@ namespace Cyvitec.Pages.MessagesPage
                 toastPageForm.txtMessageText.Text = "تمت عملية إضافة بريد بنجاح";
                 toastPageForm.Show();
                 ClearData();
+                return true;
             }
             catch (Exception ex)
             {
+                // False keeps the form open with its input. Once the message row is stored (the
+                // notification's save failed), true lets Add reload the list and close the form, so
+                // a second save cannot store the message twice.
                 MessageBox.Show("خطأ أثناء إضافة بريد:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return tbAdd != null && tbAdd.Id != 0;
             }
         }
 
-        public async Task EditDataAsync()
+        public async Task<bool> EditDataAsync()
         {
             try
             {
@@ -143,7 +149,7 @@ namespace Cyvitec.Pages.MessagesPage
                 if (tbAdd == null)
                 {
                     MessageBox.Show("البريد غير موجود في قاعدة البيانات.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
+                    return true;
                 }
 
                 tbAdd.MessageTitle = txtTitle.Text;
@@ -169,10 +175,12 @@ namespace Cyvitec.Pages.MessagesPage
                 var toastPageForm = new ToastPageForm();
                 toastPageForm.txtMessageText.Text = "تمت عملية تعديل بريد بنجاح";
                 toastPageForm.Show();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("خطأ أثناء تعديل بريد:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
@@ -248,14 +256,16 @@ namespace Cyvitec.Pages.MessagesPage
             }
         }
 
-        private void buttonSave_Click(object sender, EventArgs e)
+        private async void buttonSave_Click(object sender, EventArgs e)
         {
+            // Off until the save ends, so a second click cannot save the same input twice.
+            buttonSave.Enabled = false;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
-                Add();
+                await Add();
 
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
@@ -267,6 +277,7 @@ namespace Cyvitec.Pages.MessagesPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            buttonSave.Enabled = true;
         }
 
         private void buttonClose_Click(object sender, EventArgs e)

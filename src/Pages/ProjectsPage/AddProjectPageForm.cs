@@ -37,7 +37,7 @@ namespace Cyvitec.Pages.ProjectsPage
         }
 
         // Decides between add and edit by id, as AddTaskPageForm does
-        public async void Add()
+        public async Task Add()
         {
             if (Properties.Settings.Default.EndDate < DateTime.Now && Properties.Settings.Default.IsActive == false)
             {
@@ -54,13 +54,14 @@ namespace Cyvitec.Pages.ProjectsPage
 
                 if (id == 0)
                 {
-                    await AddDataAsync();
+                    if (!await AddDataAsync()) return;
                 }
                 else
                 {
-                    await EditDataAsync();
+                    if (!await EditDataAsync()) return;
                 }
 
+                // A failed save returns above and leaves the form open with its input.
                 await page.LoadDataAsync();
                 Close();
             }
@@ -76,7 +77,7 @@ namespace Cyvitec.Pages.ProjectsPage
             return true;
         }
 
-        public async Task AddDataAsync()
+        public async Task<bool> AddDataAsync()
         {
             try
             {
@@ -122,14 +123,19 @@ namespace Cyvitec.Pages.ProjectsPage
                 var toastPageForm = new ToastPageForm();
                 toastPageForm.txtMessageText.Text = "تمت عملية إضافة مشروع بنجاح";
                 toastPageForm.Show();
+                return true;
             }
             catch (Exception ex)
             {
+                // False keeps the form open with its input. Once the project row is stored (the
+                // notification's save failed), true lets Add reload the list and close the form, so
+                // a second save cannot store the project twice.
                 MessageBox.Show("خطأ أثناء إضافة المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return tbAdd != null && tbAdd.Id != 0;
             }
         }
 
-        public async Task EditDataAsync()
+        public async Task<bool> EditDataAsync()
         {
             try
             {
@@ -138,7 +144,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 if (tbAdd == null)
                 {
                     MessageBox.Show("المشروع غير موجود في قاعدة البيانات.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
+                    return true;
                 }
 
                 string oldState = tbAdd.State;
@@ -175,10 +181,12 @@ namespace Cyvitec.Pages.ProjectsPage
                 var toastPageForm = new ToastPageForm();
                 toastPageForm.txtMessageText.Text = "تمت عملية تعديل المشروع بنجاح";
                 toastPageForm.Show();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("خطأ أثناء تعديل المشروع:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
             }
         }
 
@@ -214,7 +222,9 @@ namespace Cyvitec.Pages.ProjectsPage
             var lastEntry = new DBTMSChartiyEntities().TB_Projects.OrderByDescending(x => x.Id).FirstOrDefault();
             if (lastEntry != null)
             {
-                int next = int.Parse(lastEntry.Code) + 1;
+                // EditDataAsync stores txtCode.Text as typed, so the last Code may not be a plain
+                // integer. The row's Id then stands in for it, as codes numbered here follow Ids.
+                int next = (int.TryParse(lastEntry.Code, out int code) ? code : lastEntry.Id) + 1;
                 if (next > 9999)
                 {
                     next = 1;
@@ -342,14 +352,16 @@ namespace Cyvitec.Pages.ProjectsPage
             }
         }
 
-        private void buttonSave_Click(object sender, EventArgs e)
+        private async void buttonSave_Click(object sender, EventArgs e)
         {
+            // Off until the save ends, so a second click cannot save the same input twice.
+            buttonSave.Enabled = false;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
-                Add();
+                await Add();
 
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
@@ -361,6 +373,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            buttonSave.Enabled = true;
         }
 
         private void buttonClose_Click(object sender, EventArgs e)

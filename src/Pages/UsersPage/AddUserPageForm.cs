@@ -39,7 +39,7 @@ namespace Cyvitec.Pages.UsersPage
             txtSectionName.Items.AddRange(db.TB_Sections.Select(x => x.SectionName).ToArray());
         }
 
-        public async void Add()
+        public async Task Add()
         {
             if (Properties.Settings.Default.EndDate < DateTime.Now && Properties.Settings.Default.IsActive == false)
             {
@@ -53,19 +53,20 @@ namespace Cyvitec.Pages.UsersPage
             {
                 if (id == 0)
                 {
-                    await AddDataAsync();
+                    if (!await AddDataAsync()) return;
                 }
                 else
                 {
-                    await EditDataAsync();
+                    if (!await EditDataAsync()) return;
                 }
 
+                // A failed save returns above and leaves the form open with its input.
                 await page.LoadDataAsync();
                 Close();
             }
         }
 
-        public async Task AddDataAsync()
+        public async Task<bool> AddDataAsync()
         {
             try
             {
@@ -89,14 +90,16 @@ namespace Cyvitec.Pages.UsersPage
                 var toastPageForm = new ToastPageForm();
                 toastPageForm.txtMessageText.Text = "تمت عملية إضافة المستخدم بنجاح";
                 toastPageForm.Show();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("خطأ أثناء إضافة المستخدم:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
-        public async Task EditDataAsync()
+        public async Task<bool> EditDataAsync()
         {
             try
             {
@@ -105,7 +108,7 @@ namespace Cyvitec.Pages.UsersPage
                 if (tbAdd == null)
                 {
                     MessageBox.Show("المستخدم غير موجود في قاعدة البيانات.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
+                    return true;
                 }
 
                 // The HR route opens the form with everything but the balance locked, so only the
@@ -131,10 +134,12 @@ namespace Cyvitec.Pages.UsersPage
                 var toastPageForm = new ToastPageForm();
                 toastPageForm.txtMessageText.Text = "تمت عملية تعديل المستخدم بنجاح";
                 toastPageForm.Show();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("خطأ أثناء تعديل المستخدم:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
@@ -221,14 +226,16 @@ namespace Cyvitec.Pages.UsersPage
             txtSectionName1.Visible = !txtChangeSection.Checked;
         }
 
-        private void buttonSave_Click(object sender, EventArgs e)
+        private async void buttonSave_Click(object sender, EventArgs e)
         {
+            // Off until the save ends, so a second click cannot save the same input twice.
+            buttonSave.Enabled = false;
             try
             {
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
-                Add();
+                await Add();
 
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
@@ -240,6 +247,7 @@ namespace Cyvitec.Pages.UsersPage
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
+            buttonSave.Enabled = true;
         }
 
         private void buttonClose_Click(object sender, EventArgs e)

@@ -41,6 +41,16 @@ namespace Cyvitec.Tests
         static readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cyvitec-tasks-" + Guid.NewGuid().ToString("N"))).FullName;
         static string TempFile(string ext) => Path.Combine(dir, Guid.NewGuid().ToString("N") + ext);
 
+        /// <summary>Writes a text file and picks it through the form's file dialog.</summary>
+        static string PickAttachment(Button selectFiles)
+        {
+            string file = TempFile(".txt");
+            File.WriteAllText(file, "مرفق");
+            AnswerFileDialog(file);
+            selectFiles.PerformClick();
+            return file;
+        }
+
         static int AddUser(string fullname, string username, string email = null) =>
             Insert(new TB_Users { Fullname = fullname, Username = username, Password = username, Role = "مستخدم", Email = email });
 
@@ -152,10 +162,7 @@ namespace Cyvitec.Tests
             form.Show();
             form.txtTaskName.Text = "مهمة المرفق";
             form.txtNotHave.Checked = true;
-            string file = TempFile(".txt");
-            File.WriteAllText(file, "مرفق");
-            AnswerFileDialog(file);
-            form.buttonSelectFiles.PerformClick();
+            string file = PickAttachment(form.buttonSelectFiles);
             // The chosen file is moved away before the save.
             File.Delete(file);
             form.buttonSave.PerformClick();
@@ -277,10 +284,7 @@ namespace Cyvitec.Tests
             form.txtDetails.Text = "تفاصيل";
             form.txtEndDate.Value = DateTime.Now.AddDays(5);
             Assert.Equal("5", form.txtDuration.Text);
-            string file = TempFile(".txt");
-            File.WriteAllText(file, "مرفق");
-            AnswerFileDialog(file);
-            form.buttonSelectFiles.PerformClick();
+            string file = PickAttachment(form.buttonSelectFiles);
             form.buttonSave.PerformClick();
             await Until(() => form.IsDisposed && grid.Rows.Count == 1);
 
@@ -321,10 +325,7 @@ namespace Cyvitec.Tests
             var form = new AddProjectPageForm { id = 0, isAdd = true, autoGetCode = true, page = new ProjectsPageUserControl() };
             form.Show();
             form.txtProjectName.Text = "مشروع المرفق";
-            string file = TempFile(".txt");
-            File.WriteAllText(file, "مرفق");
-            AnswerFileDialog(file);
-            form.buttonSelectFiles.PerformClick();
+            string file = PickAttachment(form.buttonSelectFiles);
             // The chosen file is moved away before the save.
             File.Delete(file);
             form.buttonSave.PerformClick();

@@ -200,6 +200,18 @@ namespace Cyvitec.Pages.MessagesPage
             return query.Where(x => (x.MessageTo == LoginPageForm.username) || (x.MessageTo == "للكل"));
         }
 
+        // Messages whose text columns contain the lowered term: the search, and the pages built
+        // from it, both list these.
+        private static IQueryable<TB_Messages> ApplySearch(IQueryable<TB_Messages> query, string searchTerm)
+        {
+            return query.Where(x =>
+                x.MessageTitle.ToLower().Contains(searchTerm) ||
+                x.MessageFrom.ToLower().Contains(searchTerm) ||
+                x.MessageTo.ToLower().Contains(searchTerm) ||
+                x.MessageType.ToLower().Contains(searchTerm) ||
+                x.Message.ToLower().Contains(searchTerm));
+        }
+
         private void HideUnwantedColumns()
         {
             if (dataGridView1.Columns["Photo"] != null)
@@ -463,13 +475,7 @@ namespace Cyvitec.Pages.MessagesPage
                 // This runs on every keystroke. ToLower on both sides makes the match
                 // case-insensitive. The same role and direction filter as the main list applies,
                 // and only managers see this box.
-                var data = await ApplyUserFilter(db.TB_Messages)
-                    .Where(x =>
-                        x.MessageTitle.ToLower().Contains(searchTerm) ||
-                        x.MessageFrom.ToLower().Contains(searchTerm) ||
-                        x.MessageTo.ToLower().Contains(searchTerm) ||
-                        x.MessageType.ToLower().Contains(searchTerm) ||
-                        x.Message.ToLower().Contains(searchTerm) )
+                var data = await ApplySearch(ApplyUserFilter(db.TB_Messages), searchTerm)
                     .OrderByDescending(x => x.Id)
                     .Select(x => new
                     {
@@ -616,13 +622,8 @@ namespace Cyvitec.Pages.MessagesPage
                 // the page list was built from gives those of txtSearch_TextChanged, so page
                 // positions line up with the page list built there.
                 string searchTerm = pagesSearchTerm;
-                var allData = await ApplyUserFilter(db.TB_Messages)
-                    .Where(x => searchTerm == null ||
-                        x.MessageTitle.ToLower().Contains(searchTerm) ||
-                        x.MessageFrom.ToLower().Contains(searchTerm) ||
-                        x.MessageTo.ToLower().Contains(searchTerm) ||
-                        x.MessageType.ToLower().Contains(searchTerm) ||
-                        x.Message.ToLower().Contains(searchTerm))
+                IQueryable<TB_Messages> visible = ApplyUserFilter(db.TB_Messages);
+                var allData = await (searchTerm == null ? visible : ApplySearch(visible, searchTerm))
                     .OrderByDescending(x => x.Id)
                     .Select(x => new
                     {

@@ -590,6 +590,19 @@ namespace Cyvitec.Pages.ProjectsPage
         }
 
 
+        // Projects whose text columns contain the lowered term: the search, and the pages built
+        // from it, both list these.
+        private static IQueryable<TB_Projects> ApplySearch(IQueryable<TB_Projects> projects, string searchTerm)
+        {
+            return projects.Where(x =>
+                x.Name.ToLower().Contains(searchTerm) ||
+                x.Code.ToLower().Contains(searchTerm) ||
+                x.ProjectResponsible.ToLower().Contains(searchTerm) ||
+                x.Description.ToLower().Contains(searchTerm) ||
+                x.ReasonLate.ToLower().Contains(searchTerm) ||
+                x.State.ToLower().Contains(searchTerm));
+        }
+
         /// <summary>
         /// Runs a full query on every keystroke. No role filter is applied here; the constructor
         /// hides the search box and button for non-managers.
@@ -607,14 +620,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
 
-                var list = await db.TB_Projects
-                    .Where(x =>
-                        x.Name.ToLower().Contains(searchTerm) ||
-                        x.Code.ToLower().Contains(searchTerm) ||
-                        x.ProjectResponsible.ToLower().Contains(searchTerm) ||
-                        x.Description.ToLower().Contains(searchTerm) ||
-                        x.ReasonLate.ToLower().Contains(searchTerm) ||
-                        x.State.ToLower().Contains(searchTerm))
+                var list = await ApplySearch(db.TB_Projects, searchTerm)
                     .OrderByDescending(x => x.Id)
                     .Select(x => new
                     {
@@ -681,14 +687,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
 
-                var list = await db.TB_Projects
-                    .Where(x =>
-                        x.Name.ToLower().Contains(searchTerm) ||
-                        x.Code.ToLower().Contains(searchTerm) ||
-                        x.ProjectResponsible.ToLower().Contains(searchTerm) ||
-                        x.Description.ToLower().Contains(searchTerm) ||
-                        x.ReasonLate.ToLower().Contains(searchTerm) ||
-                        x.State.ToLower().Contains(searchTerm))
+                var list = await ApplySearch(db.TB_Projects, searchTerm)
                     .OrderByDescending(x => x.Id)
                     .Select(x => new
                     {
@@ -893,14 +892,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 {
                     // After a search, its matches are paged, as the page list counts them.
                     var searchTerm = pagedSearchTerm;
-                    var list = await db.TB_Projects
-                        .Where(x => searchTerm == "" ||
-                            x.Name.ToLower().Contains(searchTerm) ||
-                            x.Code.ToLower().Contains(searchTerm) ||
-                            x.ProjectResponsible.ToLower().Contains(searchTerm) ||
-                            x.Description.ToLower().Contains(searchTerm) ||
-                            x.ReasonLate.ToLower().Contains(searchTerm) ||
-                            x.State.ToLower().Contains(searchTerm))
+                    var list = await (searchTerm == "" ? db.TB_Projects : ApplySearch(db.TB_Projects, searchTerm))
                         .OrderByDescending(x => x.Id)
                         .Select(x => new
                         {

@@ -234,6 +234,19 @@ namespace Cyvitec.Pages.TasksPage
             return tasks;
         }
 
+        // Tasks whose text columns contain the lowered term: the search, and the pages built from
+        // it, both list these.
+        private static IQueryable<TB_Tasks> ApplySearch(IQueryable<TB_Tasks> tasks, string searchTerm)
+        {
+            return tasks.Where(x =>
+                x.TaskName.ToLower().Contains(searchTerm) ||
+                x.Code.ToLower().Contains(searchTerm) ||
+                x.TaskUser.ToLower().Contains(searchTerm) ||
+                x.TaskAdmin.ToLower().Contains(searchTerm) ||
+                x.TaskProject.ToLower().Contains(searchTerm) ||
+                x.TaskState.ToLower().Contains(searchTerm));
+        }
+
         // Hide Unwanted Columns
         private void HideUnwantedColumns()
         {
@@ -665,15 +678,7 @@ namespace Cyvitec.Pages.TasksPage
                 string searchTerm = txtSearch.Text.ToLower();
                 pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
-                var result = await VisibleTasks()
-                    .Where(x =>
-                    x.TaskName.ToLower().Contains(searchTerm) ||
-                    x.Code.ToLower().Contains(searchTerm) ||
-                    x.TaskUser.ToLower().Contains(searchTerm) ||
-                    x.TaskAdmin.ToLower().Contains(searchTerm) ||
-                    x.TaskProject.ToLower().Contains(searchTerm) ||
-                    x.TaskState.ToLower().Contains(searchTerm))
-
+                var result = await ApplySearch(VisibleTasks(), searchTerm)
                     .OrderByDescending(x => x.Id)
                        .Select(x => new
                        {
@@ -742,15 +747,7 @@ namespace Cyvitec.Pages.TasksPage
                 string searchTerm = txtSearch.Text.ToLower();
                 pagedSearchTerm = searchTerm;
                 db = new DBTMSChartiyEntities();
-                var result = await VisibleTasks()
-                    .Where(x =>
-                    x.TaskName.ToLower().Contains(searchTerm) ||
-                    x.Code.ToLower().Contains(searchTerm) ||
-                    x.TaskUser.ToLower().Contains(searchTerm) ||
-                    x.TaskAdmin.ToLower().Contains(searchTerm) ||
-                    x.TaskProject.ToLower().Contains(searchTerm) ||
-                    x.TaskState.ToLower().Contains(searchTerm))
-
+                var result = await ApplySearch(VisibleTasks(), searchTerm)
                     .OrderByDescending(x => x.Id)
                        .Select(x => new
                        {
@@ -968,14 +965,7 @@ namespace Cyvitec.Pages.TasksPage
                 // After a search, its matches are paged, as the page list counts them.
                 string searchTerm = pagedSearchTerm;
                 db = new DBTMSChartiyEntities();
-                var result = await VisibleTasks()
-                    .Where(x => searchTerm == "" ||
-                    x.TaskName.ToLower().Contains(searchTerm) ||
-                    x.Code.ToLower().Contains(searchTerm) ||
-                    x.TaskUser.ToLower().Contains(searchTerm) ||
-                    x.TaskAdmin.ToLower().Contains(searchTerm) ||
-                    x.TaskProject.ToLower().Contains(searchTerm) ||
-                    x.TaskState.ToLower().Contains(searchTerm))
+                var result = await (searchTerm == "" ? VisibleTasks() : ApplySearch(VisibleTasks(), searchTerm))
                     .OrderByDescending(x => x.Id)
                        .Select(x => new
                        {

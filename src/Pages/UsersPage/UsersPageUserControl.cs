@@ -565,6 +565,19 @@ namespace Cyvitec.Pages.UsersPage
             }
         }
 
+        // Users whose text columns, the password aside, contain the lowered term: the search, and
+        // the pages built from it, both list these.
+        private static IQueryable<TB_Users> ApplySearch(IQueryable<TB_Users> users, string searchTerm)
+        {
+            return users.Where(x =>
+                x.Fullname.ToLower().Contains(searchTerm) ||
+                x.Username.ToLower().Contains(searchTerm) ||
+                x.Role.ToLower().Contains(searchTerm) ||
+                x.Section.ToLower().Contains(searchTerm) ||
+                x.Email.ToLower().Contains(searchTerm) ||
+                x.PhoneNumber.ToLower().Contains(searchTerm));
+        }
+
         private async void txtSearch_TextChanged(object sender, EventArgs e)
         {
             // Only those whom LoadDataAsync lists the users to may search them.
@@ -581,13 +594,7 @@ namespace Cyvitec.Pages.UsersPage
 
                 db = new DBTMSChartiyEntities();
 
-                var list = await db.TB_Users
-                .Where(x => x.Fullname.ToLower().Contains(searchTerm) ||
-                            x.Username.ToLower().Contains(searchTerm) ||
-                            x.Role.ToLower().Contains(searchTerm) ||
-                            x.Section.ToLower().Contains(searchTerm) ||
-                            x.Email.ToLower().Contains(searchTerm) ||
-                            x.PhoneNumber.ToLower().Contains(searchTerm))
+                var list = await ApplySearch(db.TB_Users, searchTerm)
                 .OrderByDescending(x => x.Id)
                 .Select(x => new
                 {
@@ -778,12 +785,7 @@ namespace Cyvitec.Pages.UsersPage
                 // After a search the pages are those of its results, so the same filter applies.
                 string searchTerm = pagesSearch;
 
-                var list = await db.TB_Users.Where(x => x.Fullname.ToLower().Contains(searchTerm) ||
-                            x.Username.ToLower().Contains(searchTerm) ||
-                            x.Role.ToLower().Contains(searchTerm) ||
-                            x.Section.ToLower().Contains(searchTerm) ||
-                            x.Email.ToLower().Contains(searchTerm) ||
-                            x.PhoneNumber.ToLower().Contains(searchTerm))
+                var list = await ApplySearch(db.TB_Users, searchTerm)
                     .OrderByDescending(x => x.Id).Select(x => new
                 {
                     x.Id,

@@ -12,13 +12,13 @@ public class MailService
     public async Task SendEmailAsync(string toEmail, string subject, string body, string employeeName)
     {
         var email = new MimeMessage();
-        email.From.Add((MailboxAddress)MailboxAddress.Parse(fromEmail));
+        email.From.Add(MailboxAddress.Parse(fromEmail));
         // Parse throws on a malformed address, so a bad recipient fails here, before any
         // connection is made.
-        email.To.Add((MailboxAddress)MailboxAddress.Parse(toEmail));
+        email.To.Add(MailboxAddress.Parse(toEmail));
         email.Subject = subject;
 
-        // ✅ إضافة التنسيق HTML
+        // إضافة التنسيق HTML
         string htmlBody = $@"
         <html>
         <head>

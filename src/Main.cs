@@ -174,8 +174,7 @@ namespace Cyvitec
             // culture's form.
             CultureInfo arabicCulture = new CultureInfo("ar-SA");
             DateTimeFormatInfo dtfi = arabicCulture.DateTimeFormat;
-            var timeString = DateTime.Now.ToString("t", dtfi);
-            txtClock.Text = timeString;
+            txtClock.Text = DateTime.Now.ToString("t", dtfi);
         }
         public async Task LoadNotificationsData()
         {
@@ -189,7 +188,7 @@ namespace Cyvitec
                     // The badge counts the unread rows of the user and of "تعميم", the rows that
                     // "غير المقروءة فقط" lists. Example: 2 own unread rows and 3 broadcasts, one of
                     // them read, show 4.
-                    List<int> idNumber = await db.TB_Notifications
+                    List<int> unreadIds = await db.TB_Notifications
                      .Where(x => (x.Reciver == LoginPageForm.username || x.Reciver == "تعميم") && x.IsRead == false)
                      .Select(x => x.Id).ToListAsync();
 
@@ -198,7 +197,7 @@ namespace Cyvitec
                     tileView1.Columns["AddedDate"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                     tileView1.Columns["AddedDate"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm tt";
                     // When the count is 0 the text is empty, leaving only the bell image.
-                    buttonNotifications.Text = idNumber.Count == 0 ? "" : idNumber.Count.ToString();
+                    buttonNotifications.Text = unreadIds.Count == 0 ? "" : unreadIds.Count.ToString();
                 }
             }
             catch (Exception ex)

@@ -87,14 +87,14 @@ namespace Cyvitec.Pages.MessagesPage
                 {
                     if (showOutgoing)
                     {
-                        // 🔹 Show Outgoing messages only
+                        // Show Outgoing messages only
                         query = query
                             .Where(x => x.MessageFrom == LoginPageForm.username)
                             .OrderByDescending(x => x.Id);
                     }
                     else
                     {
-                        // 🔹 Show Incoming messages only
+                        // Show Incoming messages only
                         query = query
                             .Where(x => (x.MessageTo == LoginPageForm.username) || (x.MessageTo == "للكل"))
                             .OrderByDescending(x => x.Id);
@@ -151,9 +151,9 @@ namespace Cyvitec.Pages.MessagesPage
                         // Page count is the row count divided by the page size, rounded up.
                         // Example: 45 rows at 20 per page gives 2.25, so 3 pages are listed as 1,
                         // 2, 3. Item 1 sits at SelectedIndex 0.
-                        double MathCeiling = Convert.ToDouble(allData.Count) /
-                                             Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems + "");
-                        int noOfPages = Convert.ToInt32(Math.Ceiling(MathCeiling));
+                        double totalPages = Convert.ToDouble(allData.Count) /
+                                            Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
+                        int noOfPages = Convert.ToInt32(Math.Ceiling(totalPages));
 
                         for (int i = 1; i <= noOfPages; i++)
                         {
@@ -417,9 +417,9 @@ namespace Cyvitec.Pages.MessagesPage
                         // together. If it fails, none of them are saved and the grid is not
                         // reloaded.
                         db.SaveChanges();
-                        ToastPageForm openPage = new ToastPageForm();
-                        openPage.txtMessageText.Text = "تمت عملية حذف بريد بنجاح";
-                        openPage.Show();
+                        ToastPageForm toast = new ToastPageForm();
+                        toast.txtMessageText.Text = "تمت عملية حذف بريد بنجاح";
+                        toast.Show();
                         // This call is not awaited, so the toast shows before the grid refreshes.
                         LoadDataAsync();
                     }
@@ -500,8 +500,8 @@ namespace Cyvitec.Pages.MessagesPage
                 else
                 {
                     txtNumberOfPages.Items.Clear();
-                    double MathCeiling = Convert.ToDouble(data.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems + "");
-                    int numberOfPages = Convert.ToInt32(Math.Ceiling(MathCeiling));
+                    double totalPages = Convert.ToDouble(data.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
+                    int numberOfPages = Convert.ToInt32(Math.Ceiling(totalPages));
 
                     for (int i = 1; i <= numberOfPages; i++)
                     {
@@ -684,7 +684,7 @@ namespace Cyvitec.Pages.MessagesPage
             if (messageType == "تعميم")
             {
                 // تلوين خلية نوع الرسالة باللون الأخضر إذا كانت الرسالة تعميماً
-                dataGridView1.Rows[e.RowIndex].Cells["نوع_الرسالة"].Style.BackColor = System.Drawing.ColorTranslator.FromHtml("#afeaaf");
+                dataGridView1.Rows[e.RowIndex].Cells["نوع_الرسالة"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
             }
         }
     }

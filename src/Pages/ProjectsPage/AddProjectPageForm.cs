@@ -85,7 +85,7 @@ namespace Cyvitec.Pages.ProjectsPage
                 tbAdd = new TB_Projects
                 {
                     Name = txtProjectName.Text,
-                    Code = autoGetCode ? GetNextStoreCode() : txtCode.Text,
+                    Code = autoGetCode ? GetNextProjectCode() : txtCode.Text,
                     ProjectSender = LoginPageForm.username,
                     ProjectResponsible = txtUser.Text,
                     AddDate = DateTime.Now.Date
@@ -217,7 +217,7 @@ namespace Cyvitec.Pages.ProjectsPage
         }
 
         // Next code after the project with the highest Id, as tasks get theirs
-        private string GetNextStoreCode()
+        private string GetNextProjectCode()
         {
             var lastEntry = new DBTMSChartiyEntities().TB_Projects.OrderByDescending(x => x.Id).FirstOrDefault();
             if (lastEntry != null)
@@ -254,20 +254,20 @@ namespace Cyvitec.Pages.ProjectsPage
 
         public void ProjectDateCalculation()
         {
-            int durationDate = (txtEndDate.Value - txtStartDate.Value).Days;
-            txtDuration.Text = durationDate.ToString();
+            int durationDays = (txtEndDate.Value - txtStartDate.Value).Days;
+            txtDuration.Text = durationDays.ToString();
 
-            if (durationDate == 0)
+            if (durationDays == 0)
             {
                 txtState.Text = "اليوم";
             }
-            else if (durationDate == 1)
+            else if (durationDays == 1)
             {
                 txtState.Text = "غدا";
             }
-            else if (durationDate > 1)
+            else if (durationDays > 1)
             {
-                txtState.Text = " بعد " + durationDate.ToString() + " ايام";
+                txtState.Text = " بعد " + durationDays.ToString() + " ايام";
             }
             else
             {
@@ -292,7 +292,7 @@ namespace Cyvitec.Pages.ProjectsPage
 
             if (autoGetCode == true)
             {
-                txtCode.Text = GetNextStoreCode();
+                txtCode.Text = GetNextProjectCode();
             }
             if (isAdd == true)
             {

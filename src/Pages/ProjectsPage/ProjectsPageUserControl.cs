@@ -154,10 +154,10 @@ namespace Cyvitec.Pages.ProjectsPage
                         // Example: 45 rows with a page size of 20 give 2.25. The ceiling is 3, so
                         // items 1, 2 and 3 are added.
                         var totalPages = Convert.ToDouble(list.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
-                        var x = Convert.ToInt32(Math.Ceiling(totalPages));
-                        for (var z = 1; z <= x; z++)
+                        var pageCount = Convert.ToInt32(Math.Ceiling(totalPages));
+                        for (var pageNumber = 1; pageNumber <= pageCount; pageNumber++)
                         {
-                            txtNumberOfPages.Items.Add(z);
+                            txtNumberOfPages.Items.Add(pageNumber);
                         }
                     }
 
@@ -201,7 +201,7 @@ namespace Cyvitec.Pages.ProjectsPage
                     list = null;
                 }
 
-                // ✅ إخفاء الأعمدة غير المرغوبة بشكل نهائي بعد تعيين البيانات
+                // إخفاء الأعمدة غير المرغوبة بشكل نهائي بعد تعيين البيانات
                 HideUnwantedColumns();
                 // Column headers exist only after binding, because they are generated from the
                 // anonymous type's property names. The headers must therefore be set after
@@ -655,10 +655,10 @@ namespace Cyvitec.Pages.ProjectsPage
                 {
                     txtNumberOfPages.Items.Clear();
                     var totalPages = Convert.ToDouble(list.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
-                    var x = Convert.ToInt32(Math.Ceiling(totalPages));
-                    for (var z = 1; z <= x; z++)
+                    var pageCount = Convert.ToInt32(Math.Ceiling(totalPages));
+                    for (var pageNumber = 1; pageNumber <= pageCount; pageNumber++)
                     {
-                        txtNumberOfPages.Items.Add(z);
+                        txtNumberOfPages.Items.Add(pageNumber);
                     }
                 }
 
@@ -720,10 +720,10 @@ namespace Cyvitec.Pages.ProjectsPage
                 {
                     txtNumberOfPages.Items.Clear();
                     var totalPages = Convert.ToDouble(list.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
-                    var x = Convert.ToInt32(Math.Ceiling(totalPages));
-                    for (var z = 1; z <= x; z++)
+                    var pageCount = Convert.ToInt32(Math.Ceiling(totalPages));
+                    for (var pageNumber = 1; pageNumber <= pageCount; pageNumber++)
                     {
-                        txtNumberOfPages.Items.Add(z);
+                        txtNumberOfPages.Items.Add(pageNumber);
                     }
                 }
 
@@ -994,16 +994,16 @@ namespace Cyvitec.Pages.ProjectsPage
             // as past its deadline.
             var deadlineDate = Convert.ToDateTime(dataGridView1.Rows[e.RowIndex].Cells["تاريخ_الإنتهاء"].Value).Date;
 
-            var statusCell = dataGridView1.Rows[e.RowIndex].Cells["حالة_المشروع"].Value?.ToString();
+            var status = dataGridView1.Rows[e.RowIndex].Cells["حالة_المشروع"].Value?.ToString();
 
             // Completed states are tested before the deadline, so a finished project is never
             // colored as overdue. Only the status cell is colored, and this runs on every repaint
             // of the row.
-            if (statusCell == "مكتمل" || statusCell == "مكتمل في الوقت المحدد")
+            if (status == "مكتمل" || status == "مكتمل في الوقت المحدد")
             {
                 dataGridView1.Rows[e.RowIndex].Cells["حالة_المشروع"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
             }
-            else if (statusCell == "مكتمل بعد إنتهاء المدة")
+            else if (status == "مكتمل بعد إنتهاء المدة")
             {
                 dataGridView1.Rows[e.RowIndex].Cells["حالة_المشروع"].Style.BackColor = ColorTranslator.FromHtml("#f5e89d");
             }

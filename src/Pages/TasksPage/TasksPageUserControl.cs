@@ -333,7 +333,7 @@ namespace Cyvitec.Pages.TasksPage
                 };
                 addPage.Show();
 
-                // ✅ إخفاء شاشة التحميل بعد الانتهاء
+                // إخفاء شاشة التحميل بعد الانتهاء
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -504,17 +504,17 @@ namespace Cyvitec.Pages.TasksPage
                             }
                         }
 
-                        // ✅ حفظ مرة واحدة فقط بعد كل العمليات
+                        // حفظ مرة واحدة فقط بعد كل العمليات
                         db.SaveChanges();
 
-                        // ✅ إظهار رسالة نجاح واحدة
+                        // إظهار رسالة نجاح واحدة
                         ToastPageForm toast = new ToastPageForm();
                         // The toast shows even if no selected row produced a delete, for example
                         // when every Id was missing from the database.
                         toast.txtMessageText.Text = "تمت عملية حذف المهمة بنجاح";
                         toast.Show();
 
-                        // ✅ إعادة تحميل البيانات
+                        // إعادة تحميل البيانات
                         _ = LoadDataAsync();
                     }
                     catch (Exception ex)

@@ -48,7 +48,7 @@ namespace Cyvitec.Pages.UsersPage
             {
                 if (LoginPageForm.role == "مدير")
                 {
-                    // ✅ عرض الصفحة أثناء التحميل
+                    // عرض الصفحة أثناء التحميل
                     if (loadingPage != null && !loadingPage.IsDisposed)
                         loadingPage.Show();
 
@@ -90,14 +90,14 @@ namespace Cyvitec.Pages.UsersPage
                         txtNumberOfPages.SelectedIndex = 0;
                     HideUnwantedColumns();
                     SetColumnHeadersAndFormatting();
-                    // ✅ إغلاق نافذة التحميل
+                    // إغلاق نافذة التحميل
                     if (loadingPage != null && !loadingPage.IsDisposed)
                         loadingPage.Hide();
                 }
 
                 if (LoginPageForm.section == "الموارد البشرية")
                 {
-                    // ✅ عرض الصفحة أثناء التحميل
+                    // عرض الصفحة أثناء التحميل
                     if (loadingPage != null && !loadingPage.IsDisposed)
                         loadingPage.Show();
 
@@ -115,7 +115,7 @@ namespace Cyvitec.Pages.UsersPage
                     lblNoOfItems.Text = list.Count().ToString();
                     HideUnwantedColumns();
                     SetColumnHeadersAndFormatting();
-                    // ✅ إغلاق نافذة التحميل
+                    // إغلاق نافذة التحميل
                     if (loadingPage != null && !loadingPage.IsDisposed)
                         loadingPage.Hide();
                 }
@@ -126,7 +126,7 @@ namespace Cyvitec.Pages.UsersPage
             }
             finally
             {
-                // ✅ التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
+                // التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -179,7 +179,7 @@ namespace Cyvitec.Pages.UsersPage
         {
             try
             {
-                // ✅ عرض الصفحة أثناء التحميل
+                // عرض الصفحة أثناء التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
@@ -188,7 +188,7 @@ namespace Cyvitec.Pages.UsersPage
                 addPage.page = this;
                 addPage.Show();
 
-                // ✅ إغلاق نافذة التحميل
+                // إغلاق نافذة التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -203,7 +203,7 @@ namespace Cyvitec.Pages.UsersPage
         {
             try
             {
-                // ✅ عرض الصفحة أثناء التحميل
+                // عرض الصفحة أثناء التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
@@ -294,7 +294,7 @@ namespace Cyvitec.Pages.UsersPage
                 }
                 addPage.Show();
 
-                // ✅ إغلاق نافذة التحميل
+                // إغلاق نافذة التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -302,13 +302,13 @@ namespace Cyvitec.Pages.UsersPage
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المتسخدم:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                // ✅ التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
+                // التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
             finally
             {
-                // ✅ وكذلك عند الخروج المبكر
+                // وكذلك عند الخروج المبكر
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -437,7 +437,7 @@ namespace Cyvitec.Pages.UsersPage
                         if (saveFile.ShowDialog() == DialogResult.OK)
                         {
                             workbook.SaveAs(saveFile.FileName);
-                            try { Process.Start(saveFile.FileName); } catch (System.ComponentModel.Win32Exception) { } // ✅ فتح الملف بعد الحفظ مباشرة
+                            try { Process.Start(saveFile.FileName); } catch (System.ComponentModel.Win32Exception) { } // فتح الملف بعد الحفظ مباشرة
                             MessageBox.Show("✅ تم تصدير البيانات وفتح الملف بنجاح!", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
@@ -453,7 +453,7 @@ namespace Cyvitec.Pages.UsersPage
         {
             try
             {
-                // ✅ عرض الصفحة أثناء التحميل
+                // عرض الصفحة أثناء التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
@@ -545,7 +545,7 @@ namespace Cyvitec.Pages.UsersPage
                 addPage.buttonSave.Enabled = false;
                 addPage.Show();
 
-                // ✅ إغلاق نافذة التحميل
+                // إغلاق نافذة التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -553,13 +553,13 @@ namespace Cyvitec.Pages.UsersPage
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المهمة:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                // ✅ التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
+                // التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
             finally
             {
-                // ✅ وكذلك عند الخروج المبكر
+                // وكذلك عند الخروج المبكر
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -585,7 +585,7 @@ namespace Cyvitec.Pages.UsersPage
                 return;
             try
             {
-                // ✅ عرض الصفحة أثناء التحميل
+                // عرض الصفحة أثناء التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
@@ -632,14 +632,14 @@ namespace Cyvitec.Pages.UsersPage
                 }
                 HideUnwantedColumns();
                 SetColumnHeadersAndFormatting();
-                // ✅ إغلاق نافذة التحميل
+                // إغلاق نافذة التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                // ✅ التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
+                // التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -651,7 +651,7 @@ namespace Cyvitec.Pages.UsersPage
         {
             try
             {
-                // ✅ عرض الصفحة أثناء التحميل
+                // عرض الصفحة أثناء التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
@@ -743,7 +743,7 @@ namespace Cyvitec.Pages.UsersPage
                 addPage.buttonSave.Enabled = false;
                 addPage.Show();
 
-                // ✅ إغلاق نافذة التحميل
+                // إغلاق نافذة التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -751,13 +751,13 @@ namespace Cyvitec.Pages.UsersPage
             {
                 MessageBox.Show("حدث خطأ أثناء تحميل بيانات المهمة:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                // ✅ التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
+                // التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
             finally
             {
-                // ✅ وكذلك عند الخروج المبكر
+                // وكذلك عند الخروج المبكر
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -777,7 +777,7 @@ namespace Cyvitec.Pages.UsersPage
         {
             try
             {
-                // ✅ عرض الصفحة أثناء التحميل
+                // عرض الصفحة أثناء التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Show();
 
@@ -810,7 +810,7 @@ namespace Cyvitec.Pages.UsersPage
                     .Where(x => x.Id <= idList[noOfItemIndex]).Take(Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems)
 .ToList();
 
-                // ✅ إغلاق نافذة التحميل
+                // إغلاق نافذة التحميل
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }
@@ -820,7 +820,7 @@ namespace Cyvitec.Pages.UsersPage
             }
             finally
             {
-                // ✅ التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
+                // التأكد من إغلاق نافذة التحميل حتى في حال حدوث خطأ
                 if (loadingPage != null && !loadingPage.IsDisposed)
                     loadingPage.Hide();
             }

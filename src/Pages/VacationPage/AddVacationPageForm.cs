@@ -360,7 +360,7 @@ namespace Cyvitec.Pages.VacationPage
                 // those that differ.
                 db.Entry(tbAdd).State = EntityState.Modified;
 
-                // 1. **إضافة سجل في سجلات النظام**
+                // إضافة سجل في سجلات النظام
                 tbSystemRecords = new TB_SystemRecrods
                 {
                     Username = LoginPageForm.username,
@@ -387,7 +387,7 @@ namespace Cyvitec.Pages.VacationPage
                 // succeed or fail together.
                 await db.SaveChangesAsync(); // حفظ التحديثات في قاعدة البيانات
 
-                // 4. **إرسال إيميل إشعاري للموظف**
+                // إرسال إيميل إشعاري للموظف
                 await SendCompletionNotification(tbAdd, newVacationState);
 
                 MessageBox.Show("تم إضافة طلب إجازة جديد بنجاح وتم تحديث رصيد الإجازات", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -490,7 +490,7 @@ namespace Cyvitec.Pages.VacationPage
         /// The balance is stored in the field and the text box only when a non-null value is found.
         /// Otherwise the field becomes 0 and the text box keeps its old text.
         /// </summary>
-        public void GetVacatonsBalance()
+        public void GetVacationsBalance()
         {
             try
             {

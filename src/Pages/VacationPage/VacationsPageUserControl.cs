@@ -146,7 +146,7 @@ namespace Cyvitec.Pages.VacationPage
 
                 // After the binding, because txtName_TextChanged may replace the section manager list.
                 addPage.txtName.Text = LoginPageForm.username;
-                addPage.GetVacatonsBalance();
+                addPage.GetVacationsBalance();
                 addPage.txtStartDate.Value = DateTime.Now;
                 addPage.txtEndDate.Value = DateTime.Now;
 

@@ -902,7 +902,7 @@ namespace Cyvitec.Pages.UsersPage
                     #region ExcelReport
                     try
                     {
-                        using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                        using (var workbook = new XLWorkbook())
                         {
                             var worksheet = workbook.Worksheets.Add("Tasks");
 
@@ -961,7 +961,7 @@ namespace Cyvitec.Pages.UsersPage
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show($"❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     #endregion
                 }
@@ -975,7 +975,7 @@ namespace Cyvitec.Pages.UsersPage
                     #region ExcelReport
                     try
                     {
-                        using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                        using (var workbook = new XLWorkbook())
                         {
                             var worksheet = workbook.Worksheets.Add("Projects");
 
@@ -1018,7 +1018,7 @@ namespace Cyvitec.Pages.UsersPage
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show($"❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     #endregion
                 }
@@ -1032,7 +1032,7 @@ namespace Cyvitec.Pages.UsersPage
                     #region ExcelReport
                     try
                     {
-                        using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                        using (var workbook = new XLWorkbook())
                         {
                             var worksheet = workbook.Worksheets.Add("Orders");
 
@@ -1075,7 +1075,7 @@ namespace Cyvitec.Pages.UsersPage
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show($"❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     #endregion
                 }
@@ -1088,7 +1088,7 @@ namespace Cyvitec.Pages.UsersPage
                     #region ExcelReport
                     try
                     {
-                        using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                        using (var workbook = new XLWorkbook())
                         {
                             var worksheet = workbook.Worksheets.Add("Vacations");
 
@@ -1131,7 +1131,7 @@ namespace Cyvitec.Pages.UsersPage
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show($"❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     #endregion
                 }
@@ -1144,7 +1144,7 @@ namespace Cyvitec.Pages.UsersPage
                     #region ExcelReport
                     try
                     {
-                        using (var workbook = new ClosedXML.Excel.XLWorkbook())
+                        using (var workbook = new XLWorkbook())
                         {
                             var worksheet = workbook.Worksheets.Add("OrdersOutput");
 
@@ -1190,7 +1190,7 @@ namespace Cyvitec.Pages.UsersPage
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show($"❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("❌ فشل في التصدير:\n" + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     #endregion
                 }
@@ -1338,7 +1338,7 @@ namespace Cyvitec.Pages.UsersPage
             {
                 // The comparison includes the time of day, so an end date stored without a time
                 // counts as passed for that whole day.
-                DateTime to_day = System.DateTime.Now;
+                DateTime to_day = DateTime.Now;
                 // Convert.ToDateTime turns a null end date into DateTime.MinValue, so such a row
                 // counts as overdue unless it is completed.
                 var end_date = Convert.ToDateTime(dataGridView1.Rows[e.RowIndex].Cells["تاريخ_الإنتهاء"].Value);
@@ -1364,7 +1364,7 @@ namespace Cyvitec.Pages.UsersPage
             // حالة_المشروع.
             if (Projects == true)
             {
-                DateTime to_day = System.DateTime.Now;
+                DateTime to_day = DateTime.Now;
                 var end_date = Convert.ToDateTime(dataGridView1.Rows[e.RowIndex].Cells["تاريخ_الإنتهاء"].Value);
                 string project_state = dataGridView1.Rows[e.RowIndex].Cells["حالة_المشروع"].Value?.ToString();
 
@@ -1430,17 +1430,17 @@ namespace Cyvitec.Pages.UsersPage
                     else if (LoginPageForm.role == "مدير قسم")
                     {
                          
-                        string order_state_manager = dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Value?.ToString();
+                        string order_state_section_manager = dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Value?.ToString();
 
-                        if (order_state_manager == "مقبولة")
+                        if (order_state_section_manager == "مقبولة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor =  ColorTranslator.FromHtml("#afeaaf");
                         }
-                        else if (order_state_manager == "مؤجلة")
+                        else if (order_state_section_manager == "مؤجلة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#f5e89d");
                         }
-                        else if (order_state_manager == "مرفوضة")
+                        else if (order_state_section_manager == "مرفوضة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
                         }
@@ -1448,23 +1448,23 @@ namespace Cyvitec.Pages.UsersPage
                     else
                     {
                         string order_state_manager = dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_المدير"].Value?.ToString();
-                        string order_state = dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Value?.ToString();
+                        string order_state_section_manager = dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Value?.ToString();
 
                         // Either status can trigger a branch, and accepted is tested first. So a
                         // request accepted by one approver and rejected by the other still takes
                         // the accepted branch.
-                        if (order_state_manager == "مقبولة" || order_state== "مقبولة")
+                        if (order_state_manager == "مقبولة" || order_state_section_manager== "مقبولة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_المدير"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
                         }
-                        else if (order_state_manager == "مؤجلة" || order_state == "مؤجلة")
+                        else if (order_state_manager == "مؤجلة" || order_state_section_manager == "مؤجلة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_المدير"].Style.BackColor = ColorTranslator.FromHtml("#f5e89d");
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#f5e89d");
 
                         }
-                        else if (order_state_manager == "مرفوضة" || order_state == "مرفوضة")
+                        else if (order_state_manager == "مرفوضة" || order_state_section_manager == "مرفوضة")
                         {
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_المدير"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
                             dataGridView1.Rows[e.RowIndex].Cells["الحالة_من_مدير_القسم"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
@@ -1485,65 +1485,65 @@ namespace Cyvitec.Pages.UsersPage
                 // Value is still the raw boolean, because CellFormatting changes only the
                 // displayed text, so ToString yields "True" or "False". A null approval gives null
                 // and leaves the cell uncoloured.
-                string order_state_1 = dataGridView1.Rows[e.RowIndex].Cells["يعتمد_1"].Value?.ToString();
-                string order_state_2 = dataGridView1.Rows[e.RowIndex].Cells["يعتمد_2"].Value?.ToString();
-                string order_state_3 = dataGridView1.Rows[e.RowIndex].Cells["يعتمد_3"].Value?.ToString();
+                string approved_1 = dataGridView1.Rows[e.RowIndex].Cells["يعتمد_1"].Value?.ToString();
+                string approved_2 = dataGridView1.Rows[e.RowIndex].Cells["يعتمد_2"].Value?.ToString();
+                string approved_3 = dataGridView1.Rows[e.RowIndex].Cells["يعتمد_3"].Value?.ToString();
 
-                if (order_state_1 == "True")
+                if (approved_1 == "True")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["يعتمد_1"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
                     
                 }
                 // Approval columns are coloured for both outcomes: green when true, silver when
                 // false.
-                if(order_state_1 == "False")
+                if(approved_1 == "False")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["يعتمد_1"].Style.BackColor = Color.Silver;
                 }
 
-                if (order_state_2 == "True")
+                if (approved_2 == "True")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["يعتمد_2"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
 
                 }
 
-                if (order_state_2 == "False")
+                if (approved_2 == "False")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["يعتمد_2"].Style.BackColor = Color.Silver;
                 }
 
-                if (order_state_3 == "True")
+                if (approved_3 == "True")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["يعتمد_3"].Style.BackColor = ColorTranslator.FromHtml("#afeaaf");
 
                 }
 
-                if (order_state_3 == "False")
+                if (approved_3 == "False")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["يعتمد_3"].Style.BackColor = Color.Silver;
                 }
 
                 // Rejection columns are coloured only when true; false and null keep the default
                 // background.
-                string order_state = dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_1"].Value?.ToString();
-                string order_state_a = dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_2"].Value?.ToString();
-                string order_state_b = dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_3"].Value?.ToString();
+                string rejected_1 = dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_1"].Value?.ToString();
+                string rejected_2 = dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_2"].Value?.ToString();
+                string rejected_3 = dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_3"].Value?.ToString();
 
-                if (order_state == "True")
+                if (rejected_1 == "True")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_1"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
 
                 }
                  
 
-                if (order_state_a == "True")
+                if (rejected_2 == "True")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_2"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
 
                 }
                  
 
-                if (order_state_b == "True")
+                if (rejected_3 == "True")
                 {
                     dataGridView1.Rows[e.RowIndex].Cells["لا_يعتمد_3"].Style.BackColor = ColorTranslator.FromHtml("#eda8a8");
 

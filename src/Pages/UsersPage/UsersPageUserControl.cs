@@ -67,11 +67,11 @@ namespace Cyvitec.Pages.UsersPage
                         ت_الإضافة = x.AddDate,
 
                     }).ToListAsync();
-                    dataGridView1.DataSource = list.Take(Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems)
+                    dataGridView1.DataSource = list.Take(Properties.Settings.Default.NoOfDataGridViewItems)
     .ToList();
-                    lblNoOfItems.Text = list.Count().ToString();
+                    lblNoOfItems.Text = list.Count.ToString();
 
-                    if (list.Count <= Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems)
+                    if (list.Count <= Properties.Settings.Default.NoOfDataGridViewItems)
                     {
                         txtNumberOfPages.Items.Clear();
                         txtNumberOfPages.Items.Add(0);
@@ -112,7 +112,7 @@ namespace Cyvitec.Pages.UsersPage
                         ت_الإضافة = x.AddDate,
                     }).ToListAsync();
                     dataGridView1.DataSource = list.ToList();
-                    lblNoOfItems.Text = list.Count().ToString();
+                    lblNoOfItems.Text = list.Count.ToString();
                     HideUnwantedColumns();
                     SetColumnHeadersAndFormatting();
                     // إغلاق نافذة التحميل
@@ -224,7 +224,7 @@ namespace Cyvitec.Pages.UsersPage
                 if (tbAdd == null)
                 {
                     MessageBox.Show("النموذج غير موجودة في قاعدة البيانات.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return; ;
+                    return;
                 }
                 var addPage = new AddUserPageForm();
                 addPage.id = id;
@@ -245,7 +245,7 @@ namespace Cyvitec.Pages.UsersPage
                     addPage.txtVacationVacationBalance.Minimum = tbAdd.VacationBalance.HasValue
     ? Math.Min(0, tbAdd.VacationBalance.Value)
     : 0;
-                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? Convert.ToInt32(tbAdd.VacationBalance.Value) : 0;
+                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? tbAdd.VacationBalance.Value : 0;
                     addPage.txtImage.Image = ByteArrayToImage(tbAdd.Image);
                     addPage.txtSign.Image = ByteArrayToImageForSign(tbAdd.Sign);
                 }
@@ -265,7 +265,7 @@ namespace Cyvitec.Pages.UsersPage
                     addPage.txtVacationVacationBalance.Minimum = tbAdd.VacationBalance.HasValue
     ? Math.Min(0, tbAdd.VacationBalance.Value)
     : 0;
-                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? Convert.ToInt32(tbAdd.VacationBalance.Value) : 0;
+                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? tbAdd.VacationBalance.Value : 0;
                     addPage.txtImage.Image = ByteArrayToImage(tbAdd.Image);
                     addPage.txtSign.Image = ByteArrayToImageForSign(tbAdd.Sign);
                     addPage.txtFullname.Enabled = false;
@@ -359,7 +359,7 @@ namespace Cyvitec.Pages.UsersPage
                                 tbAdd = db.TB_Users.Where(x => x.Id == selectedId).FirstOrDefault();
                                 if (tbAdd != null)
                                 {
-                                    db.Entry(tbAdd).State = System.Data.Entity.EntityState.Deleted;
+                                    db.Entry(tbAdd).State = EntityState.Deleted;
 
                                     tbSystemRecords = new TB_SystemRecrods
                                     {
@@ -370,15 +370,15 @@ namespace Cyvitec.Pages.UsersPage
                                         AddedDate = DateTime.Now.Date,
                                         Details = $"تم حذف المستخدم {tbAdd.Fullname} من النظام",
                                     };
-                                    db.Entry(tbSystemRecords).State = System.Data.Entity.EntityState.Added;
+                                    db.Entry(tbSystemRecords).State = EntityState.Added;
 
                                 }
                             }
                         }
                         db.SaveChanges();
-                        var tostFrom = new ToastPageForm();
-                        tostFrom.txtMessageText.Text = "تمت عملية حذف المستخدم بنجاح";
-                        tostFrom.Show();
+                        var toastPageForm = new ToastPageForm();
+                        toastPageForm.txtMessageText.Text = "تمت عملية حذف المستخدم بنجاح";
+                        toastPageForm.Show();
                         LoadDataAsync(); // إعادة تحميل البيانات بعد الحذف
                     }
                     catch (Exception ex)
@@ -494,7 +494,7 @@ namespace Cyvitec.Pages.UsersPage
                     addPage.txtSectionName1.Visible = true;
                     addPage.txtSectionName.Visible = false;
                     addPage.txtSectionName1.Enabled = false;
-                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? Convert.ToInt32(tbAdd.VacationBalance.Value) : 0;
+                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? tbAdd.VacationBalance.Value : 0;
                     addPage.txtImage.Image = ByteArrayToImage(tbAdd.Image);
                     addPage.txtSign.Image = ByteArrayToImageForSign(tbAdd.Sign);
                 }
@@ -511,7 +511,7 @@ namespace Cyvitec.Pages.UsersPage
                     addPage.txtSectionName1.Visible = true;
                     addPage.txtSectionName.Visible = false;
                     addPage.txtSectionName1.Enabled = false;
-                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? Convert.ToInt32(tbAdd.VacationBalance.Value) : 0;
+                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? tbAdd.VacationBalance.Value : 0;
                     addPage.txtImage.Image = ByteArrayToImage(tbAdd.Image);
                     addPage.txtSign.Image = ByteArrayToImageForSign(tbAdd.Sign);
                     addPage.txtUsername.Visible = false;
@@ -611,11 +611,11 @@ namespace Cyvitec.Pages.UsersPage
 
                 }).ToListAsync();
 
-                dataGridView1.DataSource = list.Take(Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems)
+                dataGridView1.DataSource = list.Take(Properties.Settings.Default.NoOfDataGridViewItems)
     .ToList();
-                lblNoOfItems.Text = list.Count().ToString();
+                lblNoOfItems.Text = list.Count.ToString();
 
-                if (list.Count <= Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems)
+                if (list.Count <= Properties.Settings.Default.NoOfDataGridViewItems)
                 {
                     txtNumberOfPages.Items.Clear();
                     txtNumberOfPages.Items.Add(0);
@@ -692,7 +692,7 @@ namespace Cyvitec.Pages.UsersPage
                     addPage.txtSectionName1.Visible = true;
                     addPage.txtSectionName.Visible = false;
                     addPage.txtSectionName1.Enabled = false;
-                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? Convert.ToInt32(tbAdd.VacationBalance.Value) : 0;
+                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? tbAdd.VacationBalance.Value : 0;
                     addPage.txtImage.Image = ByteArrayToImage(tbAdd.Image);
                     addPage.txtSign.Image = ByteArrayToImageForSign(tbAdd.Sign);
                 }
@@ -709,7 +709,7 @@ namespace Cyvitec.Pages.UsersPage
                     addPage.txtSectionName1.Visible = true;
                     addPage.txtSectionName.Visible = false;
                     addPage.txtSectionName1.Enabled = false;
-                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? Convert.ToInt32(tbAdd.VacationBalance.Value) : 0;
+                    addPage.txtVacationVacationBalance.Value = tbAdd.VacationBalance.HasValue ? tbAdd.VacationBalance.Value : 0;
                     addPage.txtImage.Image = ByteArrayToImage(tbAdd.Image);
                     addPage.txtSign.Image = ByteArrayToImageForSign(tbAdd.Sign);
                     addPage.txtUsername.Visible = false;
@@ -804,10 +804,10 @@ namespace Cyvitec.Pages.UsersPage
                 var idList = list.Select(x => x.Id).ToArray();
                 if (idList.Length == 0)
                     return;
-                int noOfItemIndex = txtNumberOfPages.SelectedIndex * Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems;
+                int noOfItemIndex = txtNumberOfPages.SelectedIndex * Properties.Settings.Default.NoOfDataGridViewItems;
 
                 dataGridView1.DataSource = list
-                    .Where(x => x.Id <= idList[noOfItemIndex]).Take(Cyvitec.Properties.Settings.Default.NoOfDataGridViewItems)
+                    .Where(x => x.Id <= idList[noOfItemIndex]).Take(Properties.Settings.Default.NoOfDataGridViewItems)
 .ToList();
 
                 // إغلاق نافذة التحميل

@@ -126,21 +126,21 @@ namespace Cyvitec.Pages.TasksPage
                 // comes back as separate entries.
                 string selectedUsersString = string.Join(", ", selectedUsers);
 
-                // GetNextStoreCode assigns a new context to db. It is called here, before any
+                // GetNextTaskCode assigns a new context to db. It is called here, before any
                 // entity is attached, so the task, the log record and the notifications all go to
                 // the same new context. Anything attached to db before this line would be left on
                 // a context that is never saved.
                 tbAdd = new TB_Tasks
                 {
                     TaskName = txtTaskName.Text,
-                    Code = GetNextStoreCode(),
+                    Code = GetNextTaskCode(),
                     TaskAdmin = txtAdmin.Text,
                     TaskUser = selectedUsersString, // تخزين المستخدمين المحددين
                     TaskProject = txtProjectName.Enabled ? txtProjectName.Text : "", // إذا كان المشروع موجودًا
                     TaskDescription = txtDetails.Text,
                     TaskStart = txtStartDate.Value,
                     TaskEnd = txtEndDate.Value,
-                    TaskDuration = (int?)Convert.ToInt16(txtDuration.Text),
+                    TaskDuration = Convert.ToInt16(txtDuration.Text),
                     TaskState = taskState,
                     AnswersAndDetails = txtAnswersAndDetails.Text,
                     AddDate = DateTime.Now.Date
@@ -335,7 +335,7 @@ namespace Cyvitec.Pages.TasksPage
                 tbAdd.TaskDescription = txtDetails.Text;
                 tbAdd.TaskStart = txtStartDate.Value;
                 tbAdd.TaskEnd = txtEndDate.Value;
-                tbAdd.TaskDuration = (int?)Convert.ToInt16(txtDuration.Text);
+                tbAdd.TaskDuration = Convert.ToInt16(txtDuration.Text);
                 tbAdd.ReasonLate = txtReasonLate.Text;
                 tbAdd.AnswersAndDetails = txtAnswersAndDetails.Text;
 
@@ -485,7 +485,7 @@ namespace Cyvitec.Pages.TasksPage
 
 
         // Generate Next Store Code
-        private string GetNextStoreCode()
+        private string GetNextTaskCode()
         {
             db = new DBTMSChartiyEntities();
 
@@ -510,9 +510,9 @@ namespace Cyvitec.Pages.TasksPage
         }
 
         // Auto-assign code
-        private void AutuoCodeNumber()
+        private void AutoCodeNumber()
         {
-            txtCode.Text = GetNextStoreCode();
+            txtCode.Text = GetNextTaskCode();
         }
 
         // Clear input fields
@@ -745,12 +745,12 @@ namespace Cyvitec.Pages.TasksPage
             // Both pickers carry a time of day, and Days truncates toward zero. Start 1 Mar 10:00
             // and end 3 Mar 09:00 give 1 day 23 hours, so 1. An end 12 hours before the start
             // gives 0.
-            int durationDate = (int)(txtEndDate.Value - txtStartDate.Value).Days;
+            int durationDays = (txtEndDate.Value - txtStartDate.Value).Days;
 
             if (txtCheckBoxDone.Checked == false)
             {
                 // تعيين قيمة التاريخ دائمًا في txtDuration
-                txtDuration.Text = durationDate.ToString();
+                txtDuration.Text = durationDays.ToString();
             }
 
             if (txtCheckBoxClose.Checked == true)
@@ -772,19 +772,19 @@ namespace Cyvitec.Pages.TasksPage
             }
 
             // تحديد الحالة بناءً على التاريخ
-            if (durationDate == 0)
+            if (durationDays == 0)
             {
                 txtState.Text = "اليوم";
             }
-            else if (durationDate == 1)
+            else if (durationDays == 1)
             {
                 txtState.Text = "غدا";
             }
-            else if (durationDate > 1)
+            else if (durationDays > 1)
             {
-                txtState.Text = " بعد " + durationDate.ToString() + " ايام";
+                txtState.Text = " بعد " + durationDays.ToString() + " ايام";
             }
-            else if (durationDate < 1)
+            else if (durationDays < 1)
             {
                 // إذا كانت المدة أقل من 1، تعيين الحالة إلى "غير مكتمل"
                 txtState.Text = "غير مكتمل";
@@ -827,7 +827,7 @@ namespace Cyvitec.Pages.TasksPage
 
             if (autoGetCode == true)
             {
-                AutuoCodeNumber();
+                AutoCodeNumber();
             }
 
             if (getData == false)

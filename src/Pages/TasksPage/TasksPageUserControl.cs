@@ -140,7 +140,7 @@ namespace Cyvitec.Pages.TasksPage
                         .ToListAsync();
                     // All matching tasks are loaded and only the first page is bound. The full
                     // list is still needed for the count and the page total.
-                    dataGridView1.DataSource = result.Take(int.Parse(Properties.Settings.Default.NoOfDataGridViewItems.ToString())).ToList();
+                    dataGridView1.DataSource = result.Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
                     // Shows the total number of matching tasks, not the rows on screen. With 45
                     // tasks at 20 per page, the label reads 45 while the grid holds 20.
                     lblNoOfItems.Text = result.Count.ToString();
@@ -148,7 +148,7 @@ namespace Cyvitec.Pages.TasksPage
 
                     // When everything fits on one page, the selector holds a single item 0 instead
                     // of a page list.
-                    if (result.Count <= int.Parse(Properties.Settings.Default.NoOfDataGridViewItems.ToString()))
+                    if (result.Count <= Properties.Settings.Default.NoOfDataGridViewItems)
                     {
                         txtNumberOfPages.Items.Clear();
                         txtNumberOfPages.Items.Add(0);
@@ -158,9 +158,9 @@ namespace Cyvitec.Pages.TasksPage
                         txtNumberOfPages.Items.Clear();
                         // Ceiling rounds a partial page up. 45 tasks at 20 per page gives 2.25,
                         // listed as pages 1 to 3.
-                        var pagesDouble = Convert.ToDouble(result.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
-                        var pagesINT = Convert.ToInt32(Math.Ceiling(pagesDouble));
-                        for (int i = 1; i <= pagesINT; i++)
+                        var totalPages = Convert.ToDouble(result.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
+                        var pageCount = Convert.ToInt32(Math.Ceiling(totalPages));
+                        for (int i = 1; i <= pageCount; i++)
                         {
                             txtNumberOfPages.Items.Add(i);
                         }
@@ -484,7 +484,7 @@ namespace Cyvitec.Pages.TasksPage
                                 if (tbAdd != null)
                                 {
                                     // تحديد الحالة للحذف
-                                    db.Entry(tbAdd).State = System.Data.Entity.EntityState.Deleted;
+                                    db.Entry(tbAdd).State = EntityState.Deleted;
 
                                     // تسجيل في سجل النظام
                                     tbSystemRecords = new TB_SystemRecrods
@@ -499,7 +499,7 @@ namespace Cyvitec.Pages.TasksPage
                                     // A log row is added only when the task was found. AddedDate
                                     // keeps the day without the time. Details captures name and
                                     // code while the entity is still in memory.
-                                    db.Entry(tbSystemRecords).State = System.Data.Entity.EntityState.Added;
+                                    db.Entry(tbSystemRecords).State = EntityState.Added;
                                 }
                             }
                         }
@@ -579,7 +579,7 @@ namespace Cyvitec.Pages.TasksPage
                         // فتح الملف بعد إنشائه
                         // Where no program is associated with the file (Mono on Linux), opening it fails
                         // after it was written; the report stays saved.
-                        try { System.Diagnostics.Process.Start(reportPath); } catch (System.ComponentModel.Win32Exception) { }
+                        try { Process.Start(reportPath); } catch (System.ComponentModel.Win32Exception) { }
 
                         MessageBox.Show("PDF تم تصدير التقرير بنجاح إلى", "نجاح", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -702,11 +702,11 @@ namespace Cyvitec.Pages.TasksPage
 
                 // Search results are cut to one page for every role, while the label shows the
                 // full match count.
-                dataGridView1.DataSource = result.Take(int.Parse(Properties.Settings.Default.NoOfDataGridViewItems.ToString())).ToList();
+                dataGridView1.DataSource = result.Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
                 lblNoOfItems.Text = result.Count.ToString();
 
 
-                if (result.Count <= int.Parse(Properties.Settings.Default.NoOfDataGridViewItems.ToString()))
+                if (result.Count <= Properties.Settings.Default.NoOfDataGridViewItems)
                 {
                     txtNumberOfPages.Items.Clear();
                     txtNumberOfPages.Items.Add(0);
@@ -715,9 +715,9 @@ namespace Cyvitec.Pages.TasksPage
                 {
                     // The selector is refilled but no item is selected, unlike LoadDataAsync.
                     txtNumberOfPages.Items.Clear();
-                    var pagesDouble = Convert.ToDouble(result.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
-                    var pagesINT = Convert.ToInt32(Math.Ceiling(pagesDouble));
-                    for (int i = 1; i <= pagesINT; i++)
+                    var totalPages = Convert.ToDouble(result.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
+                    var pageCount = Convert.ToInt32(Math.Ceiling(totalPages));
+                    for (int i = 1; i <= pageCount; i++)
                         txtNumberOfPages.Items.Add(i);
                 }
 
@@ -769,11 +769,11 @@ namespace Cyvitec.Pages.TasksPage
                     .ToListAsync();
                 if (searchTerm != pagedSearchTerm) return;
 
-                dataGridView1.DataSource = result.Take(int.Parse(Properties.Settings.Default.NoOfDataGridViewItems.ToString())).ToList();
+                dataGridView1.DataSource = result.Take(Properties.Settings.Default.NoOfDataGridViewItems).ToList();
                 lblNoOfItems.Text = result.Count.ToString();
 
 
-                if (result.Count <= int.Parse(Properties.Settings.Default.NoOfDataGridViewItems.ToString()))
+                if (result.Count <= Properties.Settings.Default.NoOfDataGridViewItems)
                 {
                     txtNumberOfPages.Items.Clear();
                     txtNumberOfPages.Items.Add(0);
@@ -781,9 +781,9 @@ namespace Cyvitec.Pages.TasksPage
                 else
                 {
                     txtNumberOfPages.Items.Clear();
-                    var pagesDouble = Convert.ToDouble(result.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
-                    var pagesINT = Convert.ToInt32(Math.Ceiling(pagesDouble));
-                    for (int i = 1; i <= pagesINT; i++)
+                    var totalPages = Convert.ToDouble(result.Count) / Convert.ToDouble(Properties.Settings.Default.NoOfDataGridViewItems);
+                    var pageCount = Convert.ToInt32(Math.Ceiling(totalPages));
+                    for (int i = 1; i <= pageCount; i++)
                         txtNumberOfPages.Items.Add(i);
                 }
 
@@ -1028,11 +1028,11 @@ namespace Cyvitec.Pages.TasksPage
 
         private void dataGridView1_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            var datecomp = DateTime.Now.Date;
+            var today = DateTime.Now.Date;
             // Convert.ToDateTime turns a null end date into DateTime.MinValue, so an unfinished
             // task with no end date is painted as overdue. Comparing .Date values means a task
             // ending today is not red.
-            var posibilitycomp = Convert.ToDateTime(dataGridView1.Rows[e.RowIndex].Cells["تاريخ_الإنتهاء"].Value).Date;
+            var endDate = Convert.ToDateTime(dataGridView1.Rows[e.RowIndex].Cells["تاريخ_الإنتهاء"].Value).Date;
             var state = dataGridView1.Rows[e.RowIndex].Cells["حالة_المهمة"].Value?.ToString();
 
             // State is checked before the date, so a completed task stays green or yellow even
@@ -1045,7 +1045,7 @@ namespace Cyvitec.Pages.TasksPage
             {
                 dataGridView1.Rows[e.RowIndex].Cells["حالة_المهمة"].Style.BackColor = System.Drawing.ColorTranslator.FromHtml("#f5e89d");
             }
-            else if (posibilitycomp < datecomp)
+            else if (endDate < today)
             {
                 dataGridView1.Rows[e.RowIndex].Cells["حالة_المهمة"].Style.BackColor = System.Drawing.ColorTranslator.FromHtml("#eda8a8");
             }
